@@ -51,10 +51,10 @@ namespace priletix
 					Stack<string> sh_Stack = new Stack<string>();
 					string[] aEntries;
 					string aCurEntry;
-					// Backslashes become '<' so separators can be counted with a plain substring
-					// search. '<' cannot appear in a Windows file or folder name, so swapping it
-					// back later restores each path exactly.
-					string sh_Stiva = sh_DirectorInit.Replace ("\\","<");
+					// Separators become '<' so they can be counted with a plain substring search.
+					// '<' cannot appear in a Windows file or folder name, so swapping it back later
+					// restores each path exactly.
+					string sh_Stiva = sh_DirectorInit.Replace (Path.DirectorySeparatorChar.ToString(),"<");
 					// The depth limit is counted in separators: the requested depth plus the
 					// separators already in the root path. Example: the root C:\Root has one
 					// separator, so depth 2 allows up to three, keeping C:\Root\A\B but dropping
@@ -63,7 +63,7 @@ namespace priletix
 					sh_NrAdancime = sh_NrAdancime + CountChar ("<", sh_Stiva);
 					// The root itself is part of the result. Its separator count equals the base,
 					// so it passes the filter for any depth of zero or more.
-					ssss.Add (sh_DirectorInit.Replace ("\\","<") );
+					ssss.Add (sh_DirectorInit.Replace (Path.DirectorySeparatorChar.ToString(),"<") );
 					// An explicit stack replaces recursion. The visiting order is depth-first but
 					// has no effect on the result, because the list is sorted at the end.
 					sh_Stack.Push(sh_DirectorInit);
@@ -83,7 +83,7 @@ namespace priletix
 								{
 		                            // Each subfolder is stored with '<' separators for counting
 		                            // and pushed so its own children are read in turn.
-		                            ssss.Add ( cur.Replace ("\\","<") );
+		                            ssss.Add ( cur.Replace (Path.DirectorySeparatorChar.ToString(),"<") );
 									sh_Stack.Push(cur);
 								}
 							}
@@ -101,9 +101,9 @@ namespace priletix
 						// depth drops everything, the root included.
 						if (CountChar("<", sh4) <= sh_NrAdancime)
 						{
-							// Separators go back to backslashes, so callers receive ordinary
+							// Separators go back to the system separator, so callers receive ordinary
 							// paths.
-							aEntriesR.Add ( sh4.Replace ("<","\\") );
+							aEntriesR.Add ( sh4.Replace ("<",Path.DirectorySeparatorChar.ToString()) );
 						}
 					}
 					// Sorts by path text with the default comparer, so a folder comes before its

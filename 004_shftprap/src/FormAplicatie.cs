@@ -686,7 +686,7 @@ namespace shftprap
 			
 			if (!ok)
 			{
-				string path = Application.StartupPath.ToString() + "\\shftreft.exe";
+				string path = Path.Combine(Application.StartupPath, "shftreft.exe");
 				
 				Process.Start(path);
 			}
@@ -709,7 +709,7 @@ namespace shftprap
 			
 			string ls_name="";
 			
-			DirectoryInfo LanguageDir = new DirectoryInfo(Application.StartupPath + "\\" + "Language" + "\\");
+			DirectoryInfo LanguageDir = new DirectoryInfo(Path.Combine(Application.StartupPath, "Language") + Path.DirectorySeparatorChar);
 			
 			FileSystemInfo[] LangDir = LanguageDir.GetFileSystemInfos();
 				

@@ -1,0 +1,78 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using shftprap;
+using Xunit;
+
+namespace Teste
+{
+	/// <summary>
+	/// The main window as Program starts it, its menu, and answers to the modal windows it opens.
+	/// </summary>
+	internal static class Aplicatie
+	{
+		public static FormAplicatie Porneste()
+		{
+			Program.sh_VerificareLicenta();
+			FormAplicatie sh_Forma = new FormAplicatie();
+			sh_Forma.Show();
+			Application.DoEvents();
+			return sh_Forma;
+		}
+
+		public static ToolStripMenuItem Meniu(Form sh_Forma, string sh_Nume)
+		{
+			return sh_Forma.MainMenuStrip.Items.Cast<ToolStripMenuItem>()
+				.SelectMany(m => m.DropDownItems.OfType<ToolStripMenuItem>())
+				.Single(m => m.Name == sh_Nume);
+		}
+
+		public static T Control<T>(Form sh_Forma, string sh_Nume) where T : Control
+		{
+			return (T)sh_Forma.Controls.Find(sh_Nume, true).Single();
+		}
+
+		/// <summary>
+		/// Runs sh_Actiune, which opens modal windows, and hands each new window, in order, to its
+		/// answer, which must close it.
+		/// </summary>
+		public static void LaDeschidere(Action sh_Actiune, params Action<Form>[] sh_Raspunsuri)
+		{
+			HashSet<Form> sh_Vazute = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+			int sh_Urmator = 0;
+			using (Timer sh_Ceas = new Timer())
+			{
+				sh_Ceas.Interval = 100;
+				sh_Ceas.Tick += (s, e) =>
+				{
+					Form sh_Noua = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && !sh_Vazute.Contains(f));
+					if (sh_Noua == null || sh_Urmator == sh_Raspunsuri.Length)
+					{
+						return;
+					}
+					sh_Vazute.Add(sh_Noua);
+					sh_Raspunsuri[sh_Urmator++](sh_Noua);
+				};
+				sh_Ceas.Start();
+				sh_Actiune();
+			}
+			Assert.Equal(sh_Raspunsuri.Length, sh_Urmator);
+		}
+
+		/// <summary>
+		/// A folder with two subfolders and files of different extensions and sizes.
+		/// </summary>
+		public static string DosarDeListat()
+		{
+			string sh_Dosar = Path.Combine(Path.GetTempPath(), "telnora-dosar-" + Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(Path.Combine(sh_Dosar, "Alfa"));
+			Directory.CreateDirectory(Path.Combine(sh_Dosar, "Beta", "Gama"));
+			File.WriteAllText(Path.Combine(sh_Dosar, "mare.txt"), new string('m', 3000));
+			File.WriteAllText(Path.Combine(sh_Dosar, "mic.log"), "m");
+			File.WriteAllText(Path.Combine(sh_Dosar, "mediu.csv"), new string('m', 200));
+			return sh_Dosar;
+		}
+	}
+}
