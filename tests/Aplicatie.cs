@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 using shftprap;
 using Xunit;
@@ -36,12 +37,14 @@ namespace Teste
 
 		/// <summary>
 		/// Runs sh_Actiune, which opens modal windows, and hands each new window, in order, to its
-		/// answer, which must close it.
+		/// answer, which must close it. An answer runs from the window's message loop, so it may
+		/// open another modal window in turn; a failed answer closes its window and fails the test.
 		/// </summary>
 		public static void LaDeschidere(Action sh_Actiune, params Action<Form>[] sh_Raspunsuri)
 		{
 			HashSet<Form> sh_Vazute = new HashSet<Form>(Application.OpenForms.Cast<Form>());
 			int sh_Urmator = 0;
+			Exception sh_Eroare = null;
 			using (Timer sh_Ceas = new Timer())
 			{
 				sh_Ceas.Interval = 100;
@@ -53,10 +56,26 @@ namespace Teste
 						return;
 					}
 					sh_Vazute.Add(sh_Noua);
-					sh_Raspunsuri[sh_Urmator++](sh_Noua);
+					Action<Form> sh_Raspuns = sh_Raspunsuri[sh_Urmator++];
+					sh_Noua.BeginInvoke((MethodInvoker)delegate
+					{
+						try
+						{
+							sh_Raspuns(sh_Noua);
+						}
+						catch (Exception sh_Exceptie)
+						{
+							sh_Eroare = sh_Eroare ?? sh_Exceptie;
+							sh_Noua.Close();
+						}
+					});
 				};
 				sh_Ceas.Start();
 				sh_Actiune();
+			}
+			if (sh_Eroare != null)
+			{
+				ExceptionDispatchInfo.Capture(sh_Eroare).Throw();
 			}
 			Assert.Equal(sh_Raspunsuri.Length, sh_Urmator);
 		}

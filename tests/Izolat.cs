@@ -50,10 +50,10 @@ namespace Teste
 					sh_Proces.Start();
 					sh_Proces.BeginOutputReadLine();
 					sh_Proces.BeginErrorReadLine();
-					if (!sh_Proces.WaitForExit(180000))
+					if (!sh_Proces.WaitForExit(90000))
 					{
 						sh_Proces.Kill();
-						Assert.Fail("The test did not end in 180 s.\n" + sh_Iesire);
+						Assert.Fail("The test did not end in 90 s.\n" + sh_Iesire);
 					}
 					sh_Proces.WaitForExit();
 					Assert.True(sh_Proces.ExitCode == 0, sh_Iesire.ToString());
