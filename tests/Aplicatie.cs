@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 using shftprap;
@@ -23,14 +24,23 @@ namespace Teste
 			return sh_Forma;
 		}
 
+		/// <summary>
+		/// The next activation of the window, as the window manager gives it when a dialog over it
+		/// closes. Xvfb has no window manager, so the event is raised here.
+		/// </summary>
+		public static void Activeaza(Form sh_Forma)
+		{
+			typeof(Form).GetMethod("OnActivated", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(sh_Forma, new object[] { EventArgs.Empty });
+		}
+
 		public static ToolStripMenuItem Meniu(Form sh_Forma, string sh_Nume)
 		{
 			return sh_Forma.MainMenuStrip.Items.Cast<ToolStripMenuItem>()
-				.SelectMany(m => m.DropDownItems.OfType<ToolStripMenuItem>())
+				.SelectMany(m => m.DropDownItems.OfType<ToolStripMenuItem>().Concat(new[] { m }))
 				.Single(m => m.Name == sh_Nume);
 		}
 
-		public static T Control<T>(Form sh_Forma, string sh_Nume) where T : Control
+		public static T Control<T>(Control sh_Forma, string sh_Nume) where T : Control
 		{
 			return (T)sh_Forma.Controls.Find(sh_Nume, true).Single();
 		}
