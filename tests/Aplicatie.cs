@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
+using shftinda;
 using shftprap;
 using Xunit;
 
@@ -88,6 +89,20 @@ namespace Teste
 				ExceptionDispatchInfo.Capture(sh_Eroare).Throw();
 			}
 			Assert.Equal(sh_Raspunsuri.Length, sh_Urmator);
+		}
+
+		/// <summary>
+		/// The settings for Go, through InDaScrie: a new folder to list, the output file, and
+		/// open-afterwards off. Returns the folder.
+		/// </summary>
+		public static string SetariPentruGo(string sh_Fisier)
+		{
+			string sh_Dosar = DosarDeListat();
+			InDaScrie.sh_DirectorInit = sh_Dosar;
+			InDaScrie.sh_FisierDeSalvatInit = sh_Fisier;
+			InDaScrie.sh_FileOptionsFileRunInit = "0";
+			InDaScrie.sh_MemoDate();
+			return sh_Dosar;
 		}
 
 		/// <summary>

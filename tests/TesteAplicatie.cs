@@ -10,13 +10,9 @@ namespace Teste
 		public void Go_scrie_listarea_dosarului()
 		{
 			if (Izolat.RuleazaInProcesNou(this)) return;
-			string sh_Dosar = Aplicatie.DosarDeListat();
 			string sh_Fisier = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".txt");
-			InDaScrie.sh_DirectorInit = sh_Dosar;
-			InDaScrie.sh_FisierDeSalvatInit = sh_Fisier;
 			InDaScrie.sh_FileOptionsTipFileInit = "0";
-			InDaScrie.sh_FileOptionsFileRunInit = "0";
-			InDaScrie.sh_MemoDate();
+			string sh_Dosar = Aplicatie.SetariPentruGo(sh_Fisier);
 
 			using (var sh_Forma = Aplicatie.Porneste())
 			{

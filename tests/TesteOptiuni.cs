@@ -14,10 +14,7 @@ namespace Teste
 		{
 			if (Izolat.RuleazaInProcesNou(this)) return;
 			string sh_Fisier = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".txt");
-			InDaScrie.sh_DirectorInit = Aplicatie.DosarDeListat();
-			InDaScrie.sh_FisierDeSalvatInit = sh_Fisier;
-			InDaScrie.sh_FileOptionsFileRunInit = "0";
-			InDaScrie.sh_MemoDate();
+			Aplicatie.SetariPentruGo(sh_Fisier);
 
 			using (FormAplicatie sh_Forma = Aplicatie.Porneste())
 			{
