@@ -11,8 +11,9 @@ namespace Teste
 	/// <summary>
 	/// Runs a test again in a new process of this exe, the way the program runs: its start-up
 	/// folder is this folder, with Language and shftreft.exe, and it gets an empty registry of its
-	/// own (HOME holds HKEY_CURRENT_USER, MONO_REGISTRY_PATH HKEY_CLASSES_ROOT). Every test starts
-	/// on a new user's registry, behind the trial, and none sees another's record or counter.
+	/// own (HOME holds HKEY_CURRENT_USER, MONO_REGISTRY_PATH HKEY_CLASSES_ROOT) and a temporary
+	/// folder, both deleted afterwards. Every test starts on a new user's registry, behind the
+	/// trial, and none sees another's record or counter.
 	/// </summary>
 	internal static class Izolat
 	{
@@ -41,6 +42,7 @@ namespace Teste
 				sh_Start.EnvironmentVariables["HOME"] = Path.Combine(sh_Dir, "home");
 				sh_Start.EnvironmentVariables["MONO_REGISTRY_PATH"] = Path.Combine(sh_Dir, "registry");
 				sh_Start.EnvironmentVariables["MONO_IOMAP"] = "all";
+				sh_Start.EnvironmentVariables["TMPDIR"] = sh_Dir;
 				StringBuilder sh_Iesire = new StringBuilder();
 				using (Process sh_Proces = new Process())
 				{

@@ -743,7 +743,7 @@ namespace shftprap
 			//Arat Helpul
 			if (gasit)
 			{
-				// LanguageDir.ToString() keeps the trailing backslash given at construction, so
+				// LanguageDir.ToString() keeps the trailing separator given at construction, so
 				// appending the file name directly gives a full path.
 				Help.ShowHelp(this,ls_root_path + ls_name);
 			}
