@@ -40,7 +40,7 @@ namespace shftprst
 		/// </summary>
 		private static string sh_FisierLimba()
 		{
-			DirectoryInfo sh_DirLimbi = new DirectoryInfo(Application.StartupPath + "\\Language\\");
+			DirectoryInfo sh_DirLimbi = new DirectoryInfo(Path.Combine(Application.StartupPath, "Language"));
 			if (!sh_DirLimbi.Exists)
 			{
 				return null;
