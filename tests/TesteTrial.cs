@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using dortavo;
-using shftinda;
 using shftprap;
 using Microsoft.Win32;
 using Xunit;
