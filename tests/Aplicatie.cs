@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 using shftinda;
@@ -23,15 +22,6 @@ namespace Teste
 			sh_Forma.Show();
 			Application.DoEvents();
 			return sh_Forma;
-		}
-
-		/// <summary>
-		/// The next activation of the window, as the window manager gives it when a dialog over it
-		/// closes. Xvfb has no window manager, so the event is raised here.
-		/// </summary>
-		public static void Activeaza(Form sh_Forma)
-		{
-			typeof(Form).GetMethod("OnActivated", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(sh_Forma, new object[] { EventArgs.Empty });
 		}
 
 		public static ToolStripMenuItem Meniu(Form sh_Forma, string sh_Nume)

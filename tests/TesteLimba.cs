@@ -48,7 +48,6 @@ namespace Teste
 						sh_Limbi.SelectedIndex = sh_Limbi.Items.IndexOf("Proba");
 						Aplicatie.Control<Button>(f, "buttonOk").PerformClick();
 					});
-					Aplicatie.Activeaza(sh_Forma);
 
 					Assert.Equal("[P] &File", Aplicatie.Meniu(sh_Forma, "fileToolStripMenuItem").Text);
 					Assert.Equal("[P] &Go !", Aplicatie.Meniu(sh_Forma, "goToolStripMenuItem").Text);

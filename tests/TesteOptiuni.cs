@@ -25,7 +25,7 @@ namespace Teste
 					Aplicatie.Control<RadioButton>(f, "radioButtonTFMUpper").Checked = true;
 					Aplicatie.Control<Button>(f, "buttonOk").PerformClick();
 				});
-				Aplicatie.Activeaza(sh_Forma);
+				Assert.Equal(Path.ChangeExtension(sh_Fisier, ".htm"), Aplicatie.Control<TextBox>(sh_Forma, "textBoxFileSave").Text);
 				Aplicatie.Meniu(sh_Forma, "goToolStripMenuItem").PerformClick();
 
 				string sh_Htm = File.ReadAllText(Path.ChangeExtension(sh_Fisier, ".htm"));

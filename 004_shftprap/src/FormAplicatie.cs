@@ -509,6 +509,7 @@ namespace shftprap
 			FormSetup formsetup = new FormSetup();
 			
 			formsetup.ShowDialog(this);
+			FormAplicatie_Activated(this, System.EventArgs.Empty);
 		}
 		#endregion private void optionsToolStripMenuItem_Click
 		
@@ -527,6 +528,7 @@ namespace shftprap
 			FormInregistrare formInregistrare = new FormInregistrare();
 			
 			formInregistrare.ShowDialog(this);
+			FormAplicatie_Activated(this, System.EventArgs.Empty);
 		}
 		#endregion private void registerToolStripMenuItem_Click
 		
@@ -628,8 +630,8 @@ namespace shftprap
 		private void FormAplicatie_Activated(object sender, System.EventArgs e)
 		{
 			
-			// This runs on every activation, so changes made in the Options or Register dialogs
-			// show up as soon as they close.
+			// This runs on every activation, and the Options and Register menu items run it when
+			// their dialogs close, so the changes made there show up at once.
 			IncarcVariabile(); // sa nu uiti ca e tb refacut orit se reactiveaza
 			
 			// Registration is picked up after the settings reload, so its title and menu state win
