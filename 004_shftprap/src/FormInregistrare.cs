@@ -182,7 +182,7 @@ namespace shftprap
 
 		/// <summary>
 		/// A refused key leaves the dialog open. An accepted one is stored in fields 3 and 4 of the
-		/// record, and FormAplicatie refreshes its title at its next activation.
+		/// record, and FormAplicatie refreshes its title when the dialog closes.
 		/// </summary>
 		private void buttonOk_Click(object sender, System.EventArgs e)
 		{
