@@ -58,9 +58,9 @@ namespace priletix
 					// The depth limit is counted in separators: the requested depth plus the
 					// separators already in the root path. Example: the root C:\Root has one
 					// separator, so depth 2 allows up to three, keeping C:\Root\A\B but dropping
-					// C:\Root\A\B\C. A trailing separator on the root counts too, so the limit
-					// depends on how the root is written.
-					sh_NrAdancime = sh_NrAdancime + CountChar ("<", sh_Stiva);
+					// C:\Root\A\B\C. A trailing separator on the root, as in C:\, is not counted
+					// here or in the filter below, since its subfolders carry no extra one.
+					sh_NrAdancime = sh_NrAdancime + CountChar ("<", sh_Stiva.TrimEnd ('<'));
 					// The root itself is part of the result. Its separator count equals the base,
 					// so it passes the filter for any depth of zero or more.
 					ssss.Add (sh_DirectorInit.Replace (Path.DirectorySeparatorChar.ToString(),"<") );
@@ -99,7 +99,7 @@ namespace priletix
 					{
 						// Keeps only paths whose separator count is within the limit. A negative
 						// depth drops everything, the root included.
-						if (CountChar("<", sh4) <= sh_NrAdancime)
+						if (CountChar("<", sh4.TrimEnd ('<')) <= sh_NrAdancime)
 						{
 							// Separators go back to the system separator, so callers receive ordinary
 							// paths.
@@ -1410,7 +1410,7 @@ namespace priletix
 							// Extension includes the dot, so "report.txt" becomes "report". A name
 							// without a dot has an empty Extension and takes the else branch
 							// unchanged.
-							sh_Listanioa.Add (sh_f.Name.ToString().Replace(sh_f.Extension.ToString(),"") );
+							sh_Listanioa.Add (Path.ChangeExtension(sh_f.Name.ToString(), null) );
 						}
 						else
 						{
@@ -1450,7 +1450,7 @@ namespace priletix
 						{
 							// The extension stays visible only in the key. The name after it has
 							// the extension removed.
-							sh_Listanioa.Add (sh_streinguladebine + sh_f.Name.ToString().Replace(sh_f.Extension.ToString(),"") );
+							sh_Listanioa.Add (sh_streinguladebine + Path.ChangeExtension(sh_f.Name.ToString(), null) );
 						}
 						else
 						{
@@ -1488,7 +1488,7 @@ namespace priletix
 						{
 							// The size key stays 20 characters whether or not the name had an
 							// extension.
-							sh_Listanioa.Add (sh_streinguladebine + sh_f.Name.ToString().Replace(sh_f.Extension.ToString(),"") );
+							sh_Listanioa.Add (sh_streinguladebine + Path.ChangeExtension(sh_f.Name.ToString(), null) );
 						}
 						else
 						{
@@ -1541,7 +1541,7 @@ namespace priletix
 						if (sh_f.Extension.ToString () != "")
 						{
 							// The date key is followed by the name without its extension.
-							sh_Listanioa.Add ( sh_stringpetiguta + sh_f.Name.ToString().Replace(sh_f.Extension.ToString(),"") );
+							sh_Listanioa.Add ( sh_stringpetiguta + Path.ChangeExtension(sh_f.Name.ToString(), null) );
 						}
 						else
 						{
@@ -1607,7 +1607,7 @@ namespace priletix
 								// shown name keeps its full length and the padding computed from
 								// full names still lines up. Example: "report.txt" shows as
 								// "report" followed by 4 spaces.
-								sh_Listanioa.Add (sh_f.Name.ToString().Trim().Replace (sh_f.Extension.ToString().Trim(),sh_petiguta.Substring (1, sh_f.Extension.ToString().Length))+"+-+-+"+sh_petiguta.Substring (1, sh_int - sh_f.Name.ToString().Trim().Length) + ((object)sh_f.Attributes).ToString ().Trim () + "+-+-+"+sh_petiguta.Substring(1, sh_int2-((object)sh_f.Attributes).ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_petiguta.Substring (1, sh_int3 - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
+								sh_Listanioa.Add (Path.ChangeExtension(sh_f.Name.ToString().Trim(), null)+sh_petiguta.Substring (1, sh_f.Extension.ToString().Length)+"+-+-+"+sh_petiguta.Substring (1, sh_int - sh_f.Name.ToString().Trim().Length) + ((object)sh_f.Attributes).ToString ().Trim () + "+-+-+"+sh_petiguta.Substring(1, sh_int2-((object)sh_f.Attributes).ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_petiguta.Substring (1, sh_int3 - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
 							}
 							else
 							{
@@ -1667,7 +1667,7 @@ namespace priletix
 							{
 								// The extension shows in the key and is blanked in the name
 								// column, so the column width stays that of the full name.
-								sh_Listanioa.Add (sh_streinguladebine + sh_f.Name.ToString().Trim().Replace (sh_f.Extension.ToString().Trim(),sh_petiguta.Substring (1, sh_f.Extension.ToString().Length))+"+-+-+"+sh_petiguta.Substring (1, sh_int - sh_f.Name.ToString().Trim().Length) + ((object)sh_f.Attributes).ToString ().Trim () + "+-+-+"+sh_petiguta.Substring(1, sh_int2-((object)sh_f.Attributes).ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_petiguta.Substring (1, sh_int3 - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
+								sh_Listanioa.Add (sh_streinguladebine + Path.ChangeExtension(sh_f.Name.ToString().Trim(), null)+sh_petiguta.Substring (1, sh_f.Extension.ToString().Length)+"+-+-+"+sh_petiguta.Substring (1, sh_int - sh_f.Name.ToString().Trim().Length) + ((object)sh_f.Attributes).ToString ().Trim () + "+-+-+"+sh_petiguta.Substring(1, sh_int2-((object)sh_f.Attributes).ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_petiguta.Substring (1, sh_int3 - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
 							}else{
 								sh_Listanioa.Add (sh_streinguladebine + sh_f.Name.ToString().Trim()+"+-+-+"+sh_petiguta.Substring (1, sh_int - sh_f.Name.ToString().Trim().Length) + ((object)sh_f.Attributes).ToString ().Trim () + "+-+-+"+sh_petiguta.Substring(1, sh_int2-((object)sh_f.Attributes).ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_petiguta.Substring (1, sh_int3 - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
 							}
@@ -1725,7 +1725,7 @@ namespace priletix
 							{
 								// Size key, then the name with its extension blanked, then the
 								// padded columns.
-								sh_Listanioa.Add (sh_streinguladebine + sh_f.Name.ToString().Trim().Replace (sh_f.Extension.ToString().Trim(),sh_petiguta.Substring (1, sh_f.Extension.ToString().Length))+"+-+-+"+sh_petiguta.Substring (1, sh_int - sh_f.Name.ToString().Trim().Length) + ((object)sh_f.Attributes).ToString ().Trim () + "+-+-+"+sh_petiguta.Substring(1, sh_int2-((object)sh_f.Attributes).ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_petiguta.Substring (1, sh_int3 - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
+								sh_Listanioa.Add (sh_streinguladebine + Path.ChangeExtension(sh_f.Name.ToString().Trim(), null)+sh_petiguta.Substring (1, sh_f.Extension.ToString().Length)+"+-+-+"+sh_petiguta.Substring (1, sh_int - sh_f.Name.ToString().Trim().Length) + ((object)sh_f.Attributes).ToString ().Trim () + "+-+-+"+sh_petiguta.Substring(1, sh_int2-((object)sh_f.Attributes).ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_petiguta.Substring (1, sh_int3 - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
 							}else{
 								sh_Listanioa.Add (sh_streinguladebine + sh_f.Name.ToString().Trim()+"+-+-+"+sh_petiguta.Substring (1, sh_int - sh_f.Name.ToString().Trim().Length) + ((object)sh_f.Attributes).ToString ().Trim () + "+-+-+"+sh_petiguta.Substring(1, sh_int2-((object)sh_f.Attributes).ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_petiguta.Substring (1, sh_int3 - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
 							}
@@ -1800,7 +1800,7 @@ namespace priletix
 							{
 								// Date key, then the name with its extension blanked, then the
 								// padded columns.
-								sh_Listanioa.Add (sh_stringpetiguta + sh_f.Name.ToString().Trim().Replace (sh_f.Extension.ToString().Trim(),sh_petiguta.Substring (1, sh_f.Extension.ToString().Length))+"+-+-+"+sh_petiguta.Substring (1, sh_int - sh_f.Name.ToString().Trim().Length) + ((object)sh_f.Attributes).ToString ().Trim () + "+-+-+"+sh_petiguta.Substring(1, sh_int2-((object)sh_f.Attributes).ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_petiguta.Substring (1, sh_int3 - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
+								sh_Listanioa.Add (sh_stringpetiguta + Path.ChangeExtension(sh_f.Name.ToString().Trim(), null)+sh_petiguta.Substring (1, sh_f.Extension.ToString().Length)+"+-+-+"+sh_petiguta.Substring (1, sh_int - sh_f.Name.ToString().Trim().Length) + ((object)sh_f.Attributes).ToString ().Trim () + "+-+-+"+sh_petiguta.Substring(1, sh_int2-((object)sh_f.Attributes).ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_petiguta.Substring (1, sh_int3 - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
 							}else{
 								sh_Listanioa.Add (sh_stringpetiguta + sh_f.Name.ToString().Trim()+"+-+-+"+sh_petiguta.Substring (1, sh_int - sh_f.Name.ToString().Trim().Length) + ((object)sh_f.Attributes).ToString ().Trim () + "+-+-+"+sh_petiguta.Substring(1, sh_int2-((object)sh_f.Attributes).ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_petiguta.Substring (1, sh_int3 - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
 							}
@@ -1831,7 +1831,7 @@ namespace priletix
 						{
 							// The extension is trimmed before removal, and the whole trimmed path
 							// is the text it is removed from.
-							sh_Listanioa.Add (sh_f.FullName.ToString().Trim().Replace(sh_f.Extension.ToString().Trim(),"") );
+							sh_Listanioa.Add (Path.ChangeExtension(sh_f.FullName.ToString().Trim(), null) );
 						}
 						else
 						{
@@ -1867,7 +1867,7 @@ namespace priletix
 						sh_streinguladebine = sh_f.Extension.ToString()+sh_petiguta.Substring (1, 20- sh_aichechep);						
 						if (sh_f.Extension.ToString () != "")
 						{
-							sh_Listanioa.Add (sh_streinguladebine + sh_f.FullName.ToString().Trim().Replace(sh_f.Extension.ToString().Trim(),"") );
+							sh_Listanioa.Add (sh_streinguladebine + Path.ChangeExtension(sh_f.FullName.ToString().Trim(), null) );
 						}
 						else
 						{
@@ -1903,7 +1903,7 @@ namespace priletix
 						sh_streinguladebine = sh_petiguta.Substring(1, 20-sh_aichechep)+sh_f.Length.ToString();			
 						if (sh_f.Extension.ToString () != "")
 						{
-							sh_Listanioa.Add (sh_streinguladebine + sh_f.FullName.ToString().Trim().Replace(sh_f.Extension.ToString().Trim(),"") );
+							sh_Listanioa.Add (sh_streinguladebine + Path.ChangeExtension(sh_f.FullName.ToString().Trim(), null) );
 						}
 						else
 						{
@@ -1955,7 +1955,7 @@ namespace priletix
 						
 						if (sh_f.Extension.ToString () != "")
 						{
-							sh_Listanioa.Add ( sh_stringpetiguta + sh_f.FullName.ToString().Trim().Replace(sh_f.Extension.ToString().Trim(),"") );
+							sh_Listanioa.Add ( sh_stringpetiguta + Path.ChangeExtension(sh_f.FullName.ToString().Trim(), null) );
 						}
 						else
 						{
@@ -2013,7 +2013,7 @@ namespace priletix
 							{
 								// The same blanking as for names: the path keeps its length, so
 								// the padding computed from full paths still lines up.
-								sh_Listanioa.Add (sh_f.FullName.ToString().Trim().Replace (sh_f.Extension.ToString().Trim(),sh_petiguta.Substring (1, sh_f.Extension.ToString().Length))+"+-+-+"+sh_petiguta.Substring (1, sh_int - sh_f.FullName.ToString().Trim().Length) + ((object)sh_f.Attributes).ToString ().Trim () + "+-+-+"+sh_petiguta.Substring(1, sh_int2-((object)sh_f.Attributes).ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_petiguta.Substring (1, sh_int3 - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
+								sh_Listanioa.Add (Path.ChangeExtension(sh_f.FullName.ToString().Trim(), null)+sh_petiguta.Substring (1, sh_f.Extension.ToString().Length)+"+-+-+"+sh_petiguta.Substring (1, sh_int - sh_f.FullName.ToString().Trim().Length) + ((object)sh_f.Attributes).ToString ().Trim () + "+-+-+"+sh_petiguta.Substring(1, sh_int2-((object)sh_f.Attributes).ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_petiguta.Substring (1, sh_int3 - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
 							}
 							else
 							{
@@ -2072,7 +2072,7 @@ namespace priletix
 						sh_streinguladebine = sh_f.Extension.ToString()+sh_petiguta.Substring (1, 20- sh_aichechep);
 							if (sh_f.Extension.ToString () != "")
 							{
-								sh_Listanioa.Add (sh_streinguladebine + sh_f.FullName.ToString().Trim().Replace (sh_f.Extension.ToString().Trim(),sh_petiguta.Substring (1, sh_f.Extension.ToString().Length))+"+-+-+"+sh_petiguta.Substring (1, sh_int - sh_f.FullName.ToString().Trim().Length) + ((object)sh_f.Attributes).ToString ().Trim () + "+-+-+"+sh_petiguta.Substring(1, sh_int2-((object)sh_f.Attributes).ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_petiguta.Substring (1, sh_int3 - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
+								sh_Listanioa.Add (sh_streinguladebine + Path.ChangeExtension(sh_f.FullName.ToString().Trim(), null)+sh_petiguta.Substring (1, sh_f.Extension.ToString().Length)+"+-+-+"+sh_petiguta.Substring (1, sh_int - sh_f.FullName.ToString().Trim().Length) + ((object)sh_f.Attributes).ToString ().Trim () + "+-+-+"+sh_petiguta.Substring(1, sh_int2-((object)sh_f.Attributes).ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_petiguta.Substring (1, sh_int3 - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
 							}else{
 								sh_Listanioa.Add (sh_streinguladebine + sh_f.FullName.ToString().Trim()+"+-+-+"+sh_petiguta.Substring (1, sh_int - sh_f.FullName.ToString().Trim().Length) + ((object)sh_f.Attributes).ToString ().Trim () + "+-+-+"+sh_petiguta.Substring(1, sh_int2-((object)sh_f.Attributes).ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_petiguta.Substring (1, sh_int3 - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
 							}
@@ -2128,7 +2128,7 @@ namespace priletix
 						sh_streinguladebine = sh_petiguta.Substring (1, 20- sh_aichechep)+sh_f.Length.ToString();
 							if (sh_f.Extension.ToString () != "")
 							{
-								sh_Listanioa.Add (sh_streinguladebine + sh_f.FullName.ToString().Trim().Replace (sh_f.Extension.ToString().Trim(),sh_petiguta.Substring (1, sh_f.Extension.ToString().Length))+"+-+-+"+sh_petiguta.Substring (1, sh_int - sh_f.FullName.ToString().Trim().Length) + ((object)sh_f.Attributes).ToString ().Trim () + "+-+-+"+sh_petiguta.Substring(1, sh_int2-((object)sh_f.Attributes).ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_petiguta.Substring (1, sh_int3 - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
+								sh_Listanioa.Add (sh_streinguladebine + Path.ChangeExtension(sh_f.FullName.ToString().Trim(), null)+sh_petiguta.Substring (1, sh_f.Extension.ToString().Length)+"+-+-+"+sh_petiguta.Substring (1, sh_int - sh_f.FullName.ToString().Trim().Length) + ((object)sh_f.Attributes).ToString ().Trim () + "+-+-+"+sh_petiguta.Substring(1, sh_int2-((object)sh_f.Attributes).ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_petiguta.Substring (1, sh_int3 - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
 							}else{
 								sh_Listanioa.Add (sh_streinguladebine + sh_f.FullName.ToString().Trim()+"+-+-+"+sh_petiguta.Substring (1, sh_int - sh_f.FullName.ToString().Trim().Length) + ((object)sh_f.Attributes).ToString ().Trim () + "+-+-+"+sh_petiguta.Substring(1, sh_int2-((object)sh_f.Attributes).ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_petiguta.Substring (1, sh_int3 - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
 							}
@@ -2202,7 +2202,7 @@ namespace priletix
 						
 							if (sh_f.Extension.ToString () != "")
 							{
-								sh_Listanioa.Add (sh_stringpetiguta + sh_f.FullName.ToString().Trim().Replace (sh_f.Extension.ToString().Trim(),sh_petiguta.Substring (1, sh_f.Extension.ToString().Length))+"+-+-+"+sh_petiguta.Substring (1, sh_int - sh_f.FullName.ToString().Trim().Length) + ((object)sh_f.Attributes).ToString ().Trim () + "+-+-+"+sh_petiguta.Substring(1, sh_int2-((object)sh_f.Attributes).ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_petiguta.Substring (1, sh_int3 - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
+								sh_Listanioa.Add (sh_stringpetiguta + Path.ChangeExtension(sh_f.FullName.ToString().Trim(), null)+sh_petiguta.Substring (1, sh_f.Extension.ToString().Length)+"+-+-+"+sh_petiguta.Substring (1, sh_int - sh_f.FullName.ToString().Trim().Length) + ((object)sh_f.Attributes).ToString ().Trim () + "+-+-+"+sh_petiguta.Substring(1, sh_int2-((object)sh_f.Attributes).ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_petiguta.Substring (1, sh_int3 - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
 							}else{
 								sh_Listanioa.Add (sh_stringpetiguta + sh_f.FullName.ToString().Trim()+"+-+-+"+sh_petiguta.Substring (1, sh_int - sh_f.FullName.ToString().Trim().Length) + ((object)sh_f.Attributes).ToString ().Trim () + "+-+-+"+sh_petiguta.Substring(1, sh_int2-((object)sh_f.Attributes).ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_petiguta.Substring (1, sh_int3 - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
 							}
