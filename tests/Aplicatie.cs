@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 using shftinda;
@@ -79,6 +81,21 @@ namespace Teste
 				ExceptionDispatchInfo.Capture(sh_Eroare).Throw();
 			}
 			Assert.Equal(sh_Raspunsuri.Length, sh_Urmator);
+		}
+
+		/// <summary>
+		/// Lets the window run until the Go that runs in the background has ended, what it shows at
+		/// the end included.
+		/// </summary>
+		public static void AsteaptaGo(FormAplicatie sh_Forma)
+		{
+			BackgroundWorker sh_Fundal = (BackgroundWorker)typeof(FormAplicatie)
+				.GetField("backgroundWorker1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(sh_Forma);
+			while (sh_Fundal.IsBusy)
+			{
+				Application.DoEvents();
+				System.Threading.Thread.Sleep(10);
+			}
 		}
 
 		/// <summary>

@@ -1,4 +1,6 @@
 using System.IO;
+using System.Text;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using shftinda;
 using shftprap;
@@ -14,7 +16,8 @@ namespace Teste
 		{
 			if (Izolat.RuleazaInProcesNou(this)) return;
 			string sh_Fisier = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".txt");
-			Aplicatie.SetariPentruGo(sh_Fisier);
+			string sh_Dosar = Aplicatie.SetariPentruGo(sh_Fisier);
+			File.WriteAllText(Path.Combine(sh_Dosar, "țară.log"), "");
 
 			using (FormAplicatie sh_Forma = Aplicatie.Porneste())
 			{
@@ -27,11 +30,16 @@ namespace Teste
 				});
 				Assert.Equal(Path.ChangeExtension(sh_Fisier, ".htm"), Aplicatie.Control<TextBox>(sh_Forma, "textBoxFileSave").Text);
 				Aplicatie.Meniu(sh_Forma, "goToolStripMenuItem").PerformClick();
+				Aplicatie.AsteaptaGo(sh_Forma);
 
 				string sh_Htm = File.ReadAllText(Path.ChangeExtension(sh_Fisier, ".htm"));
 				Assert.StartsWith("<!DOCTYPE HTML", sh_Htm);
 				int sh_Mic = sh_Htm.IndexOf(">MIC<"), sh_Mediu = sh_Htm.IndexOf(">MEDIU<"), sh_Mare = sh_Htm.IndexOf(">MARE<");
 				Assert.True(sh_Mic > 0 && sh_Mic < sh_Mediu && sh_Mediu < sh_Mare, sh_Htm);
+				// Read in the character set that the page declares, the name stays as it is.
+				byte[] sh_Octeti = File.ReadAllBytes(Path.ChangeExtension(sh_Fisier, ".htm"));
+				string sh_Set = Regex.Match(Encoding.ASCII.GetString(sh_Octeti), "charset=([-\\w]+)").Groups[1].Value;
+				Assert.Contains(">ȚARĂ<", Encoding.GetEncoding(sh_Set).GetString(sh_Octeti));
 
 				Aplicatie.LaDeschidere(Aplicatie.Meniu(sh_Forma, "optionsToolStripMenuItem").PerformClick, f =>
 				{
@@ -49,18 +57,18 @@ namespace Teste
 		public void FoSeFileOutput_schimba_extensia_fisierului()
 		{
 			if (Izolat.RuleazaInProcesNou(this)) return;
-			InDaScrie.sh_FisierDeSalvatInit = "/tmp/lista.txt";
+			InDaScrie.sh_FisierDeSalvatInit = "/tmp/htm-txt/lista.html";
 			InDaScrie.sh_MemoDate();
 			using (FoSeFileOutput sh_Panou = new FoSeFileOutput())
 			{
 				Aplicatie.Control<RadioButton>(sh_Panou, "radioButtonHtml").Checked = true;
 				sh_Panou.DoApply();
-				Assert.Equal("/tmp/lista.htm", InDaCiteste.sh_FisierDeSalvatInit());
+				Assert.Equal("/tmp/htm-txt/lista.htm", InDaCiteste.sh_FisierDeSalvatInit());
 				Assert.Equal("1", InDaCiteste.sh_FileOptionsTipFileInit());
 
 				Aplicatie.Control<RadioButton>(sh_Panou, "radioButtonText").Checked = true;
 				sh_Panou.DoApply();
-				Assert.Equal("/tmp/lista.txt", InDaCiteste.sh_FisierDeSalvatInit());
+				Assert.Equal("/tmp/htm-txt/lista.txt", InDaCiteste.sh_FisierDeSalvatInit());
 			}
 		}
 
@@ -89,6 +97,16 @@ namespace Teste
 				Assert.Equal(3, Aplicatie.Control<NumericUpDown>(sh_Panou, "numericUpDownLevels").Value);
 				Assert.True(Aplicatie.Control<NumericUpDown>(sh_Panou, "numericUpDownLevels").Enabled);
 			}
+
+			// A stored depth of 0 stays 0 when another option is applied.
+			InDaScrie.sh_FileOptionsSubfoldersFilesLevelsInit = "0";
+			InDaScrie.sh_MemoDate();
+			using (FoSeFileOptions sh_Panou = new FoSeFileOptions())
+			{
+				Aplicatie.Control<CheckBox>(sh_Panou, "checkBoxAddMarks").Checked = false;
+				sh_Panou.DoApply();
+			}
+			Assert.Equal("0", InDaCiteste.sh_FileOptionsSubfoldersFilesLevelsInit());
 		}
 
 		[Fact]

@@ -71,12 +71,17 @@ namespace Teste
 			{
 				ToolStripMenuItem sh_Go = Aplicatie.Meniu(sh_Forma, "goToolStripMenuItem");
 				sh_Go.PerformClick();
+				Aplicatie.AsteaptaGo(sh_Forma);
 				Assert.True(File.Exists(sh_Fisier));
 				Assert.Equal("1", PrDaCitiScri.sh_PreluareLinieNEE());
 
 				File.Delete(sh_Fisier);
 				PrDaCitiScri.sh_ScrieLinieNEE(PrDaCitiScri.sh_NrExecutii - 1);
-				Aplicatie.LaDeschidere(sh_Go.PerformClick, f =>
+				Aplicatie.LaDeschidere(() =>
+				{
+					sh_Go.PerformClick();
+					Aplicatie.AsteaptaGo(sh_Forma);
+				}, f =>
 				{
 					Assert.Equal("Trial limit reached", f.Text);
 					f.Close();

@@ -29,7 +29,7 @@ namespace velrevan
 				private string m_ScrieFileInformations="0";
 				private string m_ScrieAddMarks="0";
 				private string m_ScrieSubfoldersFiles="0";
-				private string m_ScrieSubfoldersFilesLevels="1000";
+				private string m_ScrieSubfoldersFilesLevels="0";
 
 				private System.Windows.Forms.GroupBox groupBox1;
 				private System.Windows.Forms.CheckBox checkBoxSubfolders;

@@ -35,9 +35,10 @@ namespace velrevan
         }
         public void DoApply()
         {
-            // Drops "txt" and "htm" from the stored file name so the chosen extension can be
-            // appended. The dot stays, so "report.htm" becomes "report." and then "report.txt".
-            string sh_FisierDeSalvat = shftinda.InDaCiteste.sh_FisierDeSalvatInit().Replace("txt", "").Replace("htm", "");
+            // Drops a trailing "txt", "htm" or "html" from the stored file name so the chosen
+            // extension can be appended. The dot stays, so "report.htm" becomes "report." and
+            // then "report.txt"; the folders and the rest of the name stay as they are.
+            string sh_FisierDeSalvat = System.Text.RegularExpressions.Regex.Replace(shftinda.InDaCiteste.sh_FisierDeSalvatInit(), "(txt|html?)$", "");
             if (m_ScrieTipFile == "0")
             {
                 this.radioButtonText.Checked = true;

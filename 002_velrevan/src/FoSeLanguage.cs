@@ -66,12 +66,12 @@ namespace velrevan
             bool PrimaData = false;
             foreach (System.IO.FileSystemInfo fsi in fs)
             {
-                // The extension test ignores case. The entry shown is the file name without
-                // ".shl", so "xx.shl" lists as "xx".
+                // The extension test ignores case. The entry shown is the file name without its
+                // extension, so "xx.shl" and "xx.SHL" list as "xx".
                 if (fsi.Extension.ToString().ToLower() == ".shl")
                 {
                     PrimaData = true;
-                    comboBoxLanguage.Items.Add(fsi.Name.ToString().Trim().Replace(".shl", ""));
+                    comboBoxLanguage.Items.Add(System.IO.Path.GetFileNameWithoutExtension(fsi.Name.ToString().Trim()));
                 }
             }
 

@@ -451,6 +451,7 @@ namespace shftprap
 			this.backgroundWorker1.WorkerReportsProgress = true;
 			this.backgroundWorker1.WorkerSupportsCancellation = true;
 			this.backgroundWorker1.DoWork += new System.ComponentModel.DoWorkEventHandler(this.backgroundWorker1_DoWork);
+			this.backgroundWorker1.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.backgroundWorker1_RunWorkerCompleted);
 			// 
 			// FormAplicatie
 			// 
@@ -485,12 +486,12 @@ namespace shftprap
 		
 		#region private void goToolStripMenuItem_Click
 		/// <summary>
-		/// The menu item runs DoMakeFile on the UI thread, bypassing the busy check used by the Go
-		/// button.
+		/// The menu item does what the Go button does, so its run goes through the same busy check
+		/// and its errors are shown the same way.
 		/// </summary>
 		private void goToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
-			DoMakeFile();
+			buttonGo_Click(sender, e);
 		}
 		#endregion private void goToolStripMenuItem_Click
 		
@@ -509,6 +510,7 @@ namespace shftprap
 			FormSetup formsetup = new FormSetup();
 			
 			formsetup.ShowDialog(this);
+			formsetup.Dispose();
 			FormAplicatie_Activated(this, System.EventArgs.Empty);
 		}
 		#endregion private void optionsToolStripMenuItem_Click
@@ -528,6 +530,7 @@ namespace shftprap
 			FormInregistrare formInregistrare = new FormInregistrare();
 			
 			formInregistrare.ShowDialog(this);
+			formInregistrare.Dispose();
 			FormAplicatie_Activated(this, System.EventArgs.Empty);
 		}
 		#endregion private void registerToolStripMenuItem_Click
@@ -539,6 +542,7 @@ namespace shftprap
 			FormDespre formdespre = new FormDespre();
 			
 			formdespre.ShowDialog(this);
+			formdespre.Dispose();
 		}
 		#endregion private void aboutToolStripMenuItem_Click
 
@@ -624,6 +628,18 @@ namespace shftprap
 			DoMakeFile();
 		}
 		#endregion private void backgroundWorker1_DoWork
+
+		#region private void backgroundWorker1_RunWorkerCompleted
+		private void backgroundWorker1_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
+		{
+			// The worker keeps what DoMakeFile threw; it is shown here, so a failed run is not
+			// silent.
+			if (e.Error != null)
+			{
+				MessageBox.Show(e.Error.Message,sh_NumeApp.Trim(),MessageBoxButtons.OK,MessageBoxIcon.Error);
+			}
+		}
+		#endregion private void backgroundWorker1_RunWorkerCompleted
 
 
 		#region private void FormAplicatie_Activated
@@ -1342,7 +1358,7 @@ namespace shftprap
 					outfile.WriteLine("<!DOCTYPE HTML PUBLIC \"-//W3C//DTD HTML 4.01 Transitional//EN\" \"http://www.w3.org/TR/html4/loose.dtd\">");
 					outfile.WriteLine("<html>");                                                                                       
 					outfile.WriteLine("<head>");                                                                                       
-					outfile.WriteLine("<meta http-equiv=\"Content-Type\" content=\"text/html; charset=iso-8859-1\">");                                                                          
+					outfile.WriteLine("<meta http-equiv=\"Content-Type\" content=\"text/html; charset=utf-8\">");                                                                          
 					outfile.WriteLine("<title>Telnora Folder to Text</title></head>");                                                                                 
 					outfile.WriteLine("");                                                                                 
 					outfile.WriteLine("<body>");                                                                                       
@@ -1390,7 +1406,7 @@ namespace shftprap
 						// lines added above). Remove(0,20) strips exactly that pad before Trim.
 						// Any entry shorter than 20 characters would make Remove throw, so the pad
 						// width here and where entries are built must stay equal.
-						outfile.WriteLine("<div><table width=\"100%\" border=\"0\"><tr><td width=\"25%\">" + ns_s.ToString().Remove(0,20).Trim().Replace("+-+-+","</td><td width=\"25%\">").Replace("-+-+-","</td><td width=\"25%\"><div align=\"right\">") + "<div></td></tr></table></div>");
+						outfile.WriteLine("<div><table width=\"100%\" border=\"0\"><tr><td width=\"25%\">" + ns_s.ToString().Remove(0,20).Trim().Replace("+-+-+","</td><td width=\"25%\">").Replace("-+-+-","</td><td width=\"25%\"><div align=\"right\">") + "</div></td></tr></table></div>");
 							}
 							else
 							{
@@ -1401,7 +1417,7 @@ namespace shftprap
 						{
 							if (sh_TipFileOutput == "1")
 							{
-						outfile.WriteLine("<div><table width=\"100%\" border=\"0\"><tr><td width=\"25%\">" + ns_s.ToString().Remove(0,20).Trim().Replace("+-+-+","</td><td width=\"25%\">").Replace("-+-+-","</td><td width=\"25%\"><div align=\"right\">") + "<div></td></tr></table></div>");
+						outfile.WriteLine("<div><table width=\"100%\" border=\"0\"><tr><td width=\"25%\">" + ns_s.ToString().Remove(0,20).Trim().Replace("+-+-+","</td><td width=\"25%\">").Replace("-+-+-","</td><td width=\"25%\"><div align=\"right\">") + "</div></td></tr></table></div>");
 							}
 							else
 							{
@@ -1414,7 +1430,7 @@ namespace shftprap
 							{
 						// Sort mode 3 uses a 14-space pad, so 14 characters are removed here. This
 						// must match the width of the header lines added for mode 3.
-						outfile.WriteLine("<div><table width=\"100%\" border=\"0\"><tr><td width=\"25%\">" + ns_s.ToString().Remove(0,14).Trim().Replace("+-+-+","</td><td width=\"25%\">").Replace("-+-+-","</td><td width=\"25%\"><div align=\"right\">") + "<div></td></tr></table></div>");
+						outfile.WriteLine("<div><table width=\"100%\" border=\"0\"><tr><td width=\"25%\">" + ns_s.ToString().Remove(0,14).Trim().Replace("+-+-+","</td><td width=\"25%\">").Replace("-+-+-","</td><td width=\"25%\"><div align=\"right\">") + "</div></td></tr></table></div>");
 							}
 							else
 							{
@@ -1431,7 +1447,7 @@ namespace shftprap
 						// Text font mode 1 lower-cases the whole line, and mode 2 upper-cases it.
 						// Case changes happen after trimming and before the separators are
 						// replaced, so the HTML tags added by Replace keep their own case.
-						outfile.WriteLine("<div><table width=\"100%\" border=\"0\"><tr><td width=\"25%\">" + ns_s.ToString().Trim().ToLower().Replace("+-+-+","</td><td width=\"25%\">").Replace("-+-+-","</td><td width=\"25%\"><div align=\"right\">") + "<div></td></tr></table></div>");
+						outfile.WriteLine("<div><table width=\"100%\" border=\"0\"><tr><td width=\"25%\">" + ns_s.ToString().Trim().ToLower().Replace("+-+-+","</td><td width=\"25%\">").Replace("-+-+-","</td><td width=\"25%\"><div align=\"right\">") + "</div></td></tr></table></div>");
 							}
 							else
 							{
@@ -1442,7 +1458,7 @@ namespace shftprap
 						{
 							if (sh_TipFileOutput == "1")
 							{
-						outfile.WriteLine("<div><table width=\"100%\" border=\"0\"><tr><td width=\"25%\">" + ns_s.ToString().Remove(0,20).Trim().ToLower().Replace("+-+-+","</td><td width=\"25%\">").Replace("-+-+-","</td><td width=\"25%\"><div align=\"right\">") + "<div></td></tr></table></div>");
+						outfile.WriteLine("<div><table width=\"100%\" border=\"0\"><tr><td width=\"25%\">" + ns_s.ToString().Remove(0,20).Trim().ToLower().Replace("+-+-+","</td><td width=\"25%\">").Replace("-+-+-","</td><td width=\"25%\"><div align=\"right\">") + "</div></td></tr></table></div>");
 							}
 							else
 							{
@@ -1453,7 +1469,7 @@ namespace shftprap
 						{
 							if (sh_TipFileOutput == "1")
 							{
-						outfile.WriteLine("<div><table width=\"100%\" border=\"0\"><tr><td width=\"25%\">" + ns_s.ToString().Remove(0,20).Trim().ToLower().Replace("+-+-+","</td><td width=\"25%\">").Replace("-+-+-","</td><td width=\"25%\"><div align=\"right\">") + "<div></td></tr></table></div>");
+						outfile.WriteLine("<div><table width=\"100%\" border=\"0\"><tr><td width=\"25%\">" + ns_s.ToString().Remove(0,20).Trim().ToLower().Replace("+-+-+","</td><td width=\"25%\">").Replace("-+-+-","</td><td width=\"25%\"><div align=\"right\">") + "</div></td></tr></table></div>");
 							}
 							else
 							{
@@ -1464,7 +1480,7 @@ namespace shftprap
 						{
 							if (sh_TipFileOutput == "1")
 							{
-						outfile.WriteLine("<div><table width=\"100%\" border=\"0\"><tr><td width=\"25%\">" + ns_s.ToString().Remove(0,14).Trim().ToLower().Replace("+-+-+","</td><td width=\"25%\">").Replace("-+-+-","</td><td width=\"25%\"><div align=\"right\">") + "<div></td></tr></table></div>");
+						outfile.WriteLine("<div><table width=\"100%\" border=\"0\"><tr><td width=\"25%\">" + ns_s.ToString().Remove(0,14).Trim().ToLower().Replace("+-+-+","</td><td width=\"25%\">").Replace("-+-+-","</td><td width=\"25%\"><div align=\"right\">") + "</div></td></tr></table></div>");
 							}
 							else
 							{
@@ -1478,7 +1494,7 @@ namespace shftprap
 						{
 							if (sh_TipFileOutput == "1")
 							{
-						outfile.WriteLine("<div><table width=\"100%\" border=\"0\"><tr><td width=\"25%\">" + ns_s.ToString().Trim().ToUpper().Replace("+-+-+","</td><td width=\"25%\">").Replace("-+-+-","</td><td width=\"25%\"><div align=\"right\">") + "<div></td></tr></table></div>");
+						outfile.WriteLine("<div><table width=\"100%\" border=\"0\"><tr><td width=\"25%\">" + ns_s.ToString().Trim().ToUpper().Replace("+-+-+","</td><td width=\"25%\">").Replace("-+-+-","</td><td width=\"25%\"><div align=\"right\">") + "</div></td></tr></table></div>");
 							}
 							else
 							{
@@ -1489,7 +1505,7 @@ namespace shftprap
 						{
 							if (sh_TipFileOutput == "1")
 							{
-						outfile.WriteLine("<div><table width=\"100%\" border=\"0\"><tr><td width=\"25%\">" + ns_s.ToString().Remove(0,20).Trim().ToUpper().Replace("+-+-+","</td><td width=\"25%\">").Replace("-+-+-","</td><td width=\"25%\"><div align=\"right\">") + "<div></td></tr></table></div>");
+						outfile.WriteLine("<div><table width=\"100%\" border=\"0\"><tr><td width=\"25%\">" + ns_s.ToString().Remove(0,20).Trim().ToUpper().Replace("+-+-+","</td><td width=\"25%\">").Replace("-+-+-","</td><td width=\"25%\"><div align=\"right\">") + "</div></td></tr></table></div>");
 							}
 							else
 							{
@@ -1500,7 +1516,7 @@ namespace shftprap
 						{
 							if (sh_TipFileOutput == "1")
 							{
-						outfile.WriteLine("<div><table width=\"100%\" border=\"0\"><tr><td width=\"25%\">" + ns_s.ToString().Remove(0,20).Trim().ToUpper().Replace("+-+-+","</td><td width=\"25%\">").Replace("-+-+-","</td><td width=\"25%\"><div align=\"right\">") + "<div></td></tr></table></div>");
+						outfile.WriteLine("<div><table width=\"100%\" border=\"0\"><tr><td width=\"25%\">" + ns_s.ToString().Remove(0,20).Trim().ToUpper().Replace("+-+-+","</td><td width=\"25%\">").Replace("-+-+-","</td><td width=\"25%\"><div align=\"right\">") + "</div></td></tr></table></div>");
 							}
 							else
 							{
@@ -1511,7 +1527,7 @@ namespace shftprap
 						{
 							if (sh_TipFileOutput == "1")
 							{
-						outfile.WriteLine("<div><table width=\"100%\" border=\"0\"><tr><td width=\"25%\">" + ns_s.ToString().Remove(0,14).Trim().ToUpper().Replace("+-+-+","</td><td width=\"25%\">").Replace("-+-+-","</td><td width=\"25%\"><div align=\"right\">") + "<div></td></tr></table></div>");
+						outfile.WriteLine("<div><table width=\"100%\" border=\"0\"><tr><td width=\"25%\">" + ns_s.ToString().Remove(0,14).Trim().ToUpper().Replace("+-+-+","</td><td width=\"25%\">").Replace("-+-+-","</td><td width=\"25%\"><div align=\"right\">") + "</div></td></tr></table></div>");
 							}
 							else
 							{
