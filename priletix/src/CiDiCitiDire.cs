@@ -255,7 +255,7 @@ namespace priletix
 						// Attributes print as the enum's text, for example "Directory" or "Hidden,
 						// Directory". Their widths therefore differ between entries, which is why
 						// this column is padded as well.
-						sh_ln2 = ((object)sh_f.Attributes).ToString ().Length;
+						sh_ln2 = sh_f.Attributes.ToString ().Length;
 						if (sh_ln2 > sh_int2 )
 						{
 							sh_int2 = sh_ln2;
@@ -275,7 +275,7 @@ namespace priletix
 						// creation time. The separator comes before the padding, and since its
 						// length is fixed, alignment is kept. The time uses the current culture's
 						// default format.
-						sh_Listanioa.Add (sh_f.Name.ToString().Trim()+"+-+-+"+sh_streing2.Substring (1, sh_int - sh_f.Name.ToString().Trim().Length) + ((object)sh_f.Attributes).ToString () + "-+-+-"+sh_streing2.Substring (1, sh_int2-((object)sh_f.Attributes).ToString ().Trim().Length)+sh_f.CreationTime );
+						sh_Listanioa.Add (sh_f.Name.ToString().Trim()+"+-+-+"+sh_streing2.Substring (1, sh_int - sh_f.Name.ToString().Trim().Length) + sh_f.Attributes.ToString () + "-+-+-"+sh_streing2.Substring (1, sh_int2-sh_f.Attributes.ToString ().Trim().Length)+sh_f.CreationTime );
 					}
 					}
 					catch 
@@ -310,7 +310,7 @@ namespace priletix
 							sh_int = sh_ln1;
 						}
 						int sh_ln2;
-						sh_ln2 = ((object)sh_f.Attributes).ToString ().Length;
+						sh_ln2 = sh_f.Attributes.ToString ().Length;
 						if (sh_ln2 > sh_int2 )
 						{
 							sh_int2 = sh_ln2;
@@ -325,7 +325,7 @@ namespace priletix
 						
 						// The prefix makes these lines 20 characters longer without changing the
 						// column widths measured behind it.
-						sh_Listanioa.Add ("                    "+sh_f.Name.ToString().Trim()+"+-+-+"+sh_streing2.Substring (1, sh_int - sh_f.Name.ToString().Trim().Length) + ((object)sh_f.Attributes).ToString () + "-+-+-"+sh_streing2.Substring (1, sh_int2-((object)sh_f.Attributes).ToString ().Trim().Length)+sh_f.CreationTime );
+						sh_Listanioa.Add ("                    "+sh_f.Name.ToString().Trim()+"+-+-+"+sh_streing2.Substring (1, sh_int - sh_f.Name.ToString().Trim().Length) + sh_f.Attributes.ToString () + "-+-+-"+sh_streing2.Substring (1, sh_int2-sh_f.Attributes.ToString ().Trim().Length)+sh_f.CreationTime );
 					}
 					}
 					catch 
@@ -360,7 +360,7 @@ namespace priletix
 							sh_int = sh_ln1;
 						}
 						int sh_ln2;
-						sh_ln2 = ((object)sh_f.Attributes).ToString ().Length;
+						sh_ln2 = sh_f.Attributes.ToString ().Length;
 						if (sh_ln2 > sh_int2 )
 						{
 							sh_int2 = sh_ln2;
@@ -394,7 +394,7 @@ namespace priletix
 						
 						// The date key comes first and is fixed at 14 characters, so the columns
 						// after it stay aligned.
-						sh_Listanioa.Add (sh_stringpetiguta+sh_f.Name.ToString().Trim()+"+-+-+"+sh_streing2.Substring (1, sh_int - sh_f.Name.ToString().Trim().Length) + ((object)sh_f.Attributes).ToString () + "-+-+-"+sh_streing2.Substring (1, sh_int2-((object)sh_f.Attributes).ToString ().Trim().Length)+sh_f.CreationTime );
+						sh_Listanioa.Add (sh_stringpetiguta+sh_f.Name.ToString().Trim()+"+-+-+"+sh_streing2.Substring (1, sh_int - sh_f.Name.ToString().Trim().Length) + sh_f.Attributes.ToString () + "-+-+-"+sh_streing2.Substring (1, sh_int2-sh_f.Attributes.ToString ().Trim().Length)+sh_f.CreationTime );
 					}
 					}
 					catch 
@@ -528,7 +528,7 @@ namespace priletix
 							sh_int = sh_ln1;
 						}
 						int sh_ln2;
-						sh_ln2 = ((object)sh_f.Attributes).ToString ().Length;
+						sh_ln2 = sh_f.Attributes.ToString ().Length;
 						if (sh_ln2 > sh_int2 )
 						{
 							sh_int2 = sh_ln2;
@@ -541,7 +541,7 @@ namespace priletix
 					foreach ( FileSystemInfo sh_f in sh_fi ) 
 					{
 						
-						sh_Listanioa.Add (sh_f.FullName.ToString().Trim()+"+-+-+"+sh_streing2.Substring (1, sh_int - sh_f.FullName.ToString().Trim().Length) + ((object)sh_f.Attributes).ToString () + "-+-+-"+sh_streing2.Substring (1, sh_int2-((object)sh_f.Attributes).ToString ().Trim().Length)+sh_f.CreationTime );
+						sh_Listanioa.Add (sh_f.FullName.ToString().Trim()+"+-+-+"+sh_streing2.Substring (1, sh_int - sh_f.FullName.ToString().Trim().Length) + sh_f.Attributes.ToString () + "-+-+-"+sh_streing2.Substring (1, sh_int2-sh_f.Attributes.ToString ().Trim().Length)+sh_f.CreationTime );
 					}
 					}
 					catch 
@@ -576,7 +576,7 @@ namespace priletix
 							sh_int = sh_ln1;
 						}
 						int sh_ln2;
-						sh_ln2 = ((object)sh_f.Attributes).ToString ().Length;
+						sh_ln2 = sh_f.Attributes.ToString ().Length;
 						if (sh_ln2 > sh_int2 )
 						{
 							sh_int2 = sh_ln2;
@@ -589,7 +589,7 @@ namespace priletix
 					foreach ( FileSystemInfo sh_f in sh_fi ) 
 					{
 						
-						sh_Listanioa.Add ("                    "+sh_f.FullName.ToString().Trim()+"+-+-+"+sh_streing2.Substring (1, sh_int - sh_f.FullName.ToString().Trim().Length) + ((object)sh_f.Attributes).ToString () + "-+-+-"+sh_streing2.Substring (1, sh_int2-((object)sh_f.Attributes).ToString ().Trim().Length)+sh_f.CreationTime );
+						sh_Listanioa.Add ("                    "+sh_f.FullName.ToString().Trim()+"+-+-+"+sh_streing2.Substring (1, sh_int - sh_f.FullName.ToString().Trim().Length) + sh_f.Attributes.ToString () + "-+-+-"+sh_streing2.Substring (1, sh_int2-sh_f.Attributes.ToString ().Trim().Length)+sh_f.CreationTime );
 					}
 					}
 					catch 
@@ -624,7 +624,7 @@ namespace priletix
 							sh_int = sh_ln1;
 						}
 						int sh_ln2;
-						sh_ln2 = ((object)sh_f.Attributes).ToString ().Length;
+						sh_ln2 = sh_f.Attributes.ToString ().Length;
 						if (sh_ln2 > sh_int2 )
 						{
 							sh_int2 = sh_ln2;
@@ -656,7 +656,7 @@ namespace priletix
 						
 						sh_stringpetiguta = sh_stringul1+sh_stringul2+sh_stringul3+sh_stringul4+sh_stringul5+sh_stringul6;
 						
-						sh_Listanioa.Add (sh_stringpetiguta+sh_f.FullName.ToString().Trim()+"+-+-+"+sh_streing2.Substring (1, sh_int - sh_f.FullName.ToString().Trim().Length) + ((object)sh_f.Attributes).ToString () + "-+-+-"+sh_streing2.Substring (1, sh_int2-((object)sh_f.Attributes).ToString ().Trim().Length)+sh_f.CreationTime );
+						sh_Listanioa.Add (sh_stringpetiguta+sh_f.FullName.ToString().Trim()+"+-+-+"+sh_streing2.Substring (1, sh_int - sh_f.FullName.ToString().Trim().Length) + sh_f.Attributes.ToString () + "-+-+-"+sh_streing2.Substring (1, sh_int2-sh_f.Attributes.ToString ().Trim().Length)+sh_f.CreationTime );
 					}
 					}
 					catch 
@@ -827,7 +827,7 @@ namespace priletix
 						{
 							sh_int = sh_ln1;
 						}
-						sh_ln2 = ((object)sh_f.Attributes).ToString ().Length;
+						sh_ln2 = sh_f.Attributes.ToString ().Length;
 						if (sh_ln2 > sh_int2 )
 						{
 							sh_int2 = sh_ln2;
@@ -848,7 +848,7 @@ namespace priletix
 						// "12345" gets 5, and both end in the same column. The time itself is not
 						// padded, so the size column lines up only when every time prints at the
 						// same length.
-						sh_Listanioa.Add (sh_f.Name.ToString().Trim()+"+-+-+"+sh_petiguta.Substring (1, sh_int - sh_f.Name.ToString().Trim().Length) + ((object)sh_f.Attributes).ToString () + "+-+-+"+sh_petiguta.Substring(1, sh_int2-((object)sh_f.Attributes).ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_petiguta.Substring (1, sh_int3 - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
+						sh_Listanioa.Add (sh_f.Name.ToString().Trim()+"+-+-+"+sh_petiguta.Substring (1, sh_int - sh_f.Name.ToString().Trim().Length) + sh_f.Attributes.ToString () + "+-+-+"+sh_petiguta.Substring(1, sh_int2-sh_f.Attributes.ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_petiguta.Substring (1, sh_int3 - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
 					}
 					}
 					catch 
@@ -882,7 +882,7 @@ namespace priletix
 						{
 							sh_int = sh_ln1;
 						}
-						sh_ln2 = ((object)sh_f.Attributes).ToString ().Length;
+						sh_ln2 = sh_f.Attributes.ToString ().Length;
 						if (sh_ln2 > sh_int2 )
 						{
 							sh_int2 = sh_ln2;
@@ -900,7 +900,7 @@ namespace priletix
 					{ 
 						sh_aichechep = sh_f.Extension.ToString().Length;
 						sh_streinguladebine = sh_f.Extension.ToString()+sh_petiguta.Substring (1, 20- sh_aichechep);
-						sh_Listanioa.Add (sh_streinguladebine+sh_f.Name.ToString().Trim()+"+-+-+"+sh_petiguta.Substring (1, sh_int - sh_f.Name.ToString().Trim().Length) + ((object)sh_f.Attributes).ToString () + "+-+-+"+sh_petiguta.Substring(1, sh_int2-((object)sh_f.Attributes).ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_petiguta.Substring (1, sh_int3 - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
+						sh_Listanioa.Add (sh_streinguladebine+sh_f.Name.ToString().Trim()+"+-+-+"+sh_petiguta.Substring (1, sh_int - sh_f.Name.ToString().Trim().Length) + sh_f.Attributes.ToString () + "+-+-+"+sh_petiguta.Substring(1, sh_int2-sh_f.Attributes.ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_petiguta.Substring (1, sh_int3 - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
 					}
 					}
 					catch 
@@ -934,7 +934,7 @@ namespace priletix
 						{
 							sh_int = sh_ln1;
 						}
-						sh_ln2 = ((object)sh_f.Attributes).ToString ().Length;
+						sh_ln2 = sh_f.Attributes.ToString ().Length;
 						if (sh_ln2 > sh_int2 )
 						{
 							sh_int2 = sh_ln2;
@@ -952,7 +952,7 @@ namespace priletix
 					{ 
 						sh_aichechep = sh_f.Length.ToString().Length;
 						sh_streinguladebine = sh_petiguta.Substring (1, 20- sh_aichechep)+sh_f.Length.ToString();
-						sh_Listanioa.Add (sh_streinguladebine+sh_f.Name.ToString().Trim()+"+-+-+"+sh_petiguta.Substring (1, sh_int - sh_f.Name.ToString().Trim().Length) + ((object)sh_f.Attributes).ToString () + "+-+-+"+sh_petiguta.Substring(1, sh_int2-((object)sh_f.Attributes).ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_petiguta.Substring (1, sh_int3 - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
+						sh_Listanioa.Add (sh_streinguladebine+sh_f.Name.ToString().Trim()+"+-+-+"+sh_petiguta.Substring (1, sh_int - sh_f.Name.ToString().Trim().Length) + sh_f.Attributes.ToString () + "+-+-+"+sh_petiguta.Substring(1, sh_int2-sh_f.Attributes.ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_petiguta.Substring (1, sh_int3 - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
 					}
 					}
 					catch 
@@ -985,7 +985,7 @@ namespace priletix
 						{
 							sh_int = sh_ln1;
 						}
-						sh_ln2 = ((object)sh_f.Attributes).ToString ().Length;
+						sh_ln2 = sh_f.Attributes.ToString ().Length;
 						if (sh_ln2 > sh_int2 )
 						{
 							sh_int2 = sh_ln2;
@@ -1020,7 +1020,7 @@ namespace priletix
 						
 						sh_stringpetiguta = sh_stringul1+sh_stringul2+sh_stringul3+sh_stringul4+sh_stringul5+sh_stringul6;
 						
-						sh_Listanioa.Add (sh_stringpetiguta+sh_f.Name.ToString().Trim()+"+-+-+"+sh_petiguta.Substring (1, sh_int - sh_f.Name.ToString().Trim().Length) + ((object)sh_f.Attributes).ToString () + "+-+-+"+sh_petiguta.Substring(1, sh_int2-((object)sh_f.Attributes).ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_petiguta.Substring (1, sh_int3 - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
+						sh_Listanioa.Add (sh_stringpetiguta+sh_f.Name.ToString().Trim()+"+-+-+"+sh_petiguta.Substring (1, sh_int - sh_f.Name.ToString().Trim().Length) + sh_f.Attributes.ToString () + "+-+-+"+sh_petiguta.Substring(1, sh_int2-sh_f.Attributes.ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_petiguta.Substring (1, sh_int3 - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
 					}
 					}
 					catch 
@@ -1181,7 +1181,7 @@ namespace priletix
 						{
 							sh_int = sh_ln1;
 						}
-						sh_ln2 = ((object)sh_f.Attributes).ToString ().Length;
+						sh_ln2 = sh_f.Attributes.ToString ().Length;
 						if (sh_ln2 > sh_int2 )
 						{
 							sh_int2 = sh_ln2;
@@ -1198,7 +1198,7 @@ namespace priletix
 					{ 
 						// The size column is padded on the left so the digits end together, and "
 						// Bytes" follows them.
-						sh_Listanioa.Add (sh_f.FullName.ToString().Trim()+"+-+-+"+sh_petiguta.Substring (1, sh_int - sh_f.FullName.ToString().Trim().Length) + ((object)sh_f.Attributes).ToString () + "+-+-+"+sh_petiguta.Substring(1, sh_int2-((object)sh_f.Attributes).ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_petiguta.Substring (1, sh_int3 - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
+						sh_Listanioa.Add (sh_f.FullName.ToString().Trim()+"+-+-+"+sh_petiguta.Substring (1, sh_int - sh_f.FullName.ToString().Trim().Length) + sh_f.Attributes.ToString () + "+-+-+"+sh_petiguta.Substring(1, sh_int2-sh_f.Attributes.ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_petiguta.Substring (1, sh_int3 - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
 					}
 					}
 					catch 
@@ -1231,7 +1231,7 @@ namespace priletix
 						{
 							sh_int = sh_ln1;
 						}
-						sh_ln2 = ((object)sh_f.Attributes).ToString ().Length;
+						sh_ln2 = sh_f.Attributes.ToString ().Length;
 						if (sh_ln2 > sh_int2 )
 						{
 							sh_int2 = sh_ln2;
@@ -1251,7 +1251,7 @@ namespace priletix
 						sh_streinguladebine = sh_f.Extension.ToString()+sh_petiguta.Substring (1, 20- sh_aichechep);
 						// The extension key and the name column are independent. The key is always
 						// 20 characters, even for files without an extension.
-						sh_Listanioa.Add (sh_streinguladebine+sh_f.FullName.ToString().Trim()+"+-+-+"+sh_petiguta.Substring (1, sh_int - sh_f.FullName.ToString().Trim().Length) + ((object)sh_f.Attributes).ToString () + "+-+-+"+sh_petiguta.Substring(1, sh_int2-((object)sh_f.Attributes).ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_petiguta.Substring (1, sh_int3 - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
+						sh_Listanioa.Add (sh_streinguladebine+sh_f.FullName.ToString().Trim()+"+-+-+"+sh_petiguta.Substring (1, sh_int - sh_f.FullName.ToString().Trim().Length) + sh_f.Attributes.ToString () + "+-+-+"+sh_petiguta.Substring(1, sh_int2-sh_f.Attributes.ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_petiguta.Substring (1, sh_int3 - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
 					}
 					}
 					catch 
@@ -1284,7 +1284,7 @@ namespace priletix
 						{
 							sh_int = sh_ln1;
 						}
-						sh_ln2 = ((object)sh_f.Attributes).ToString ().Length;
+						sh_ln2 = sh_f.Attributes.ToString ().Length;
 						if (sh_ln2 > sh_int2 )
 						{
 							sh_int2 = sh_ln2;
@@ -1304,7 +1304,7 @@ namespace priletix
 						sh_streinguladebine = sh_petiguta.Substring (1, 20- sh_aichechep)+sh_f.Length.ToString();
 						// The size column sits at the end of the line with its own padding,
 						// separate from the 20-character size key in front.
-						sh_Listanioa.Add (sh_streinguladebine+sh_f.FullName.ToString().Trim()+"+-+-+"+sh_petiguta.Substring (1, sh_int - sh_f.FullName.ToString().Trim().Length) + ((object)sh_f.Attributes).ToString () + "+-+-+"+sh_petiguta.Substring(1, sh_int2-((object)sh_f.Attributes).ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_petiguta.Substring (1, sh_int3 - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
+						sh_Listanioa.Add (sh_streinguladebine+sh_f.FullName.ToString().Trim()+"+-+-+"+sh_petiguta.Substring (1, sh_int - sh_f.FullName.ToString().Trim().Length) + sh_f.Attributes.ToString () + "+-+-+"+sh_petiguta.Substring(1, sh_int2-sh_f.Attributes.ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_petiguta.Substring (1, sh_int3 - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
 					}
 					}
 					catch 
@@ -1337,7 +1337,7 @@ namespace priletix
 						{
 							sh_int = sh_ln1;
 						}
-						sh_ln2 = ((object)sh_f.Attributes).ToString ().Length;
+						sh_ln2 = sh_f.Attributes.ToString ().Length;
 						if (sh_ln2 > sh_int2 )
 						{
 							sh_int2 = sh_ln2;
@@ -1374,7 +1374,7 @@ namespace priletix
 						
 						// The key is built per file inside the loop. Widths were fixed beforehand,
 						// so the key is not part of them.
-						sh_Listanioa.Add (sh_stringpetiguta+sh_f.FullName.ToString().Trim()+"+-+-+"+sh_petiguta.Substring (1, sh_int - sh_f.FullName.ToString().Trim().Length) + ((object)sh_f.Attributes).ToString () + "+-+-+"+sh_petiguta.Substring(1, sh_int2-((object)sh_f.Attributes).ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_petiguta.Substring (1, sh_int3 - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
+						sh_Listanioa.Add (sh_stringpetiguta+sh_f.FullName.ToString().Trim()+"+-+-+"+sh_petiguta.Substring (1, sh_int - sh_f.FullName.ToString().Trim().Length) + sh_f.Attributes.ToString () + "+-+-+"+sh_petiguta.Substring(1, sh_int2-sh_f.Attributes.ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_petiguta.Substring (1, sh_int3 - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
 					}
 					}
 					catch 
@@ -1582,7 +1582,7 @@ namespace priletix
 						}
 						// Trimming changes nothing for enum text, so these widths match the
 						// lengths used when padding.
-						sh_ln2 = ((object)sh_f.Attributes).ToString ().Trim().Length;
+						sh_ln2 = sh_f.Attributes.ToString ().Trim().Length;
 						if (sh_ln2 > sh_int2 )
 						{
 							sh_int2 = sh_ln2;
@@ -1607,11 +1607,11 @@ namespace priletix
 								// shown name keeps its full length and the padding computed from
 								// full names still lines up. Example: "report.txt" shows as
 								// "report" followed by 4 spaces.
-								sh_Listanioa.Add (Path.ChangeExtension(sh_f.Name.ToString().Trim(), null)+sh_petiguta.Substring (1, sh_f.Extension.ToString().Length)+"+-+-+"+sh_petiguta.Substring (1, sh_int - sh_f.Name.ToString().Trim().Length) + ((object)sh_f.Attributes).ToString ().Trim () + "+-+-+"+sh_petiguta.Substring(1, sh_int2-((object)sh_f.Attributes).ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_petiguta.Substring (1, sh_int3 - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
+								sh_Listanioa.Add (Path.ChangeExtension(sh_f.Name.ToString().Trim(), null)+sh_petiguta.Substring (1, sh_f.Extension.ToString().Length)+"+-+-+"+sh_petiguta.Substring (1, sh_int - sh_f.Name.ToString().Trim().Length) + sh_f.Attributes.ToString ().Trim () + "+-+-+"+sh_petiguta.Substring(1, sh_int2-sh_f.Attributes.ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_petiguta.Substring (1, sh_int3 - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
 							}
 							else
 							{
-								sh_Listanioa.Add (sh_f.Name.ToString().Trim()+"+-+-+"+sh_petiguta.Substring (1, sh_int - sh_f.Name.ToString().Trim().Length) + ((object)sh_f.Attributes).ToString ().Trim () + "+-+-+"+sh_petiguta.Substring(1, sh_int2-((object)sh_f.Attributes).ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_petiguta.Substring (1, sh_int3 - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
+								sh_Listanioa.Add (sh_f.Name.ToString().Trim()+"+-+-+"+sh_petiguta.Substring (1, sh_int - sh_f.Name.ToString().Trim().Length) + sh_f.Attributes.ToString ().Trim () + "+-+-+"+sh_petiguta.Substring(1, sh_int2-sh_f.Attributes.ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_petiguta.Substring (1, sh_int3 - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
 							}
 					}
 					}
@@ -1645,7 +1645,7 @@ namespace priletix
 						{
 							sh_int = sh_ln1;
 						}
-						sh_ln2 = ((object)sh_f.Attributes).ToString ().Trim().Length;
+						sh_ln2 = sh_f.Attributes.ToString ().Trim().Length;
 						if (sh_ln2 > sh_int2 )
 						{
 							sh_int2 = sh_ln2;
@@ -1667,9 +1667,9 @@ namespace priletix
 							{
 								// The extension shows in the key and is blanked in the name
 								// column, so the column width stays that of the full name.
-								sh_Listanioa.Add (sh_streinguladebine + Path.ChangeExtension(sh_f.Name.ToString().Trim(), null)+sh_petiguta.Substring (1, sh_f.Extension.ToString().Length)+"+-+-+"+sh_petiguta.Substring (1, sh_int - sh_f.Name.ToString().Trim().Length) + ((object)sh_f.Attributes).ToString ().Trim () + "+-+-+"+sh_petiguta.Substring(1, sh_int2-((object)sh_f.Attributes).ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_petiguta.Substring (1, sh_int3 - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
+								sh_Listanioa.Add (sh_streinguladebine + Path.ChangeExtension(sh_f.Name.ToString().Trim(), null)+sh_petiguta.Substring (1, sh_f.Extension.ToString().Length)+"+-+-+"+sh_petiguta.Substring (1, sh_int - sh_f.Name.ToString().Trim().Length) + sh_f.Attributes.ToString ().Trim () + "+-+-+"+sh_petiguta.Substring(1, sh_int2-sh_f.Attributes.ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_petiguta.Substring (1, sh_int3 - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
 							}else{
-								sh_Listanioa.Add (sh_streinguladebine + sh_f.Name.ToString().Trim()+"+-+-+"+sh_petiguta.Substring (1, sh_int - sh_f.Name.ToString().Trim().Length) + ((object)sh_f.Attributes).ToString ().Trim () + "+-+-+"+sh_petiguta.Substring(1, sh_int2-((object)sh_f.Attributes).ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_petiguta.Substring (1, sh_int3 - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
+								sh_Listanioa.Add (sh_streinguladebine + sh_f.Name.ToString().Trim()+"+-+-+"+sh_petiguta.Substring (1, sh_int - sh_f.Name.ToString().Trim().Length) + sh_f.Attributes.ToString ().Trim () + "+-+-+"+sh_petiguta.Substring(1, sh_int2-sh_f.Attributes.ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_petiguta.Substring (1, sh_int3 - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
 							}
 					}
 					}
@@ -1703,7 +1703,7 @@ namespace priletix
 						{
 							sh_int = sh_ln1;
 						}
-						sh_ln2 = ((object)sh_f.Attributes).ToString ().Trim().Length;
+						sh_ln2 = sh_f.Attributes.ToString ().Trim().Length;
 						if (sh_ln2 > sh_int2 )
 						{
 							sh_int2 = sh_ln2;
@@ -1725,9 +1725,9 @@ namespace priletix
 							{
 								// Size key, then the name with its extension blanked, then the
 								// padded columns.
-								sh_Listanioa.Add (sh_streinguladebine + Path.ChangeExtension(sh_f.Name.ToString().Trim(), null)+sh_petiguta.Substring (1, sh_f.Extension.ToString().Length)+"+-+-+"+sh_petiguta.Substring (1, sh_int - sh_f.Name.ToString().Trim().Length) + ((object)sh_f.Attributes).ToString ().Trim () + "+-+-+"+sh_petiguta.Substring(1, sh_int2-((object)sh_f.Attributes).ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_petiguta.Substring (1, sh_int3 - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
+								sh_Listanioa.Add (sh_streinguladebine + Path.ChangeExtension(sh_f.Name.ToString().Trim(), null)+sh_petiguta.Substring (1, sh_f.Extension.ToString().Length)+"+-+-+"+sh_petiguta.Substring (1, sh_int - sh_f.Name.ToString().Trim().Length) + sh_f.Attributes.ToString ().Trim () + "+-+-+"+sh_petiguta.Substring(1, sh_int2-sh_f.Attributes.ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_petiguta.Substring (1, sh_int3 - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
 							}else{
-								sh_Listanioa.Add (sh_streinguladebine + sh_f.Name.ToString().Trim()+"+-+-+"+sh_petiguta.Substring (1, sh_int - sh_f.Name.ToString().Trim().Length) + ((object)sh_f.Attributes).ToString ().Trim () + "+-+-+"+sh_petiguta.Substring(1, sh_int2-((object)sh_f.Attributes).ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_petiguta.Substring (1, sh_int3 - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
+								sh_Listanioa.Add (sh_streinguladebine + sh_f.Name.ToString().Trim()+"+-+-+"+sh_petiguta.Substring (1, sh_int - sh_f.Name.ToString().Trim().Length) + sh_f.Attributes.ToString ().Trim () + "+-+-+"+sh_petiguta.Substring(1, sh_int2-sh_f.Attributes.ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_petiguta.Substring (1, sh_int3 - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
 							}
 					}
 					}
@@ -1761,7 +1761,7 @@ namespace priletix
 						{
 							sh_int = sh_ln1;
 						}
-						sh_ln2 = ((object)sh_f.Attributes).ToString ().Trim().Length;
+						sh_ln2 = sh_f.Attributes.ToString ().Trim().Length;
 						if (sh_ln2 > sh_int2 )
 						{
 							sh_int2 = sh_ln2;
@@ -1800,9 +1800,9 @@ namespace priletix
 							{
 								// Date key, then the name with its extension blanked, then the
 								// padded columns.
-								sh_Listanioa.Add (sh_stringpetiguta + Path.ChangeExtension(sh_f.Name.ToString().Trim(), null)+sh_petiguta.Substring (1, sh_f.Extension.ToString().Length)+"+-+-+"+sh_petiguta.Substring (1, sh_int - sh_f.Name.ToString().Trim().Length) + ((object)sh_f.Attributes).ToString ().Trim () + "+-+-+"+sh_petiguta.Substring(1, sh_int2-((object)sh_f.Attributes).ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_petiguta.Substring (1, sh_int3 - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
+								sh_Listanioa.Add (sh_stringpetiguta + Path.ChangeExtension(sh_f.Name.ToString().Trim(), null)+sh_petiguta.Substring (1, sh_f.Extension.ToString().Length)+"+-+-+"+sh_petiguta.Substring (1, sh_int - sh_f.Name.ToString().Trim().Length) + sh_f.Attributes.ToString ().Trim () + "+-+-+"+sh_petiguta.Substring(1, sh_int2-sh_f.Attributes.ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_petiguta.Substring (1, sh_int3 - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
 							}else{
-								sh_Listanioa.Add (sh_stringpetiguta + sh_f.Name.ToString().Trim()+"+-+-+"+sh_petiguta.Substring (1, sh_int - sh_f.Name.ToString().Trim().Length) + ((object)sh_f.Attributes).ToString ().Trim () + "+-+-+"+sh_petiguta.Substring(1, sh_int2-((object)sh_f.Attributes).ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_petiguta.Substring (1, sh_int3 - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
+								sh_Listanioa.Add (sh_stringpetiguta + sh_f.Name.ToString().Trim()+"+-+-+"+sh_petiguta.Substring (1, sh_int - sh_f.Name.ToString().Trim().Length) + sh_f.Attributes.ToString ().Trim () + "+-+-+"+sh_petiguta.Substring(1, sh_int2-sh_f.Attributes.ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_petiguta.Substring (1, sh_int3 - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
 							}
 					}
 					}
@@ -1994,7 +1994,7 @@ namespace priletix
 						{
 							sh_int = sh_ln1;
 						}
-						sh_ln2 = ((object)sh_f.Attributes).ToString ().Trim().Length;
+						sh_ln2 = sh_f.Attributes.ToString ().Trim().Length;
 						if (sh_ln2 > sh_int2 )
 						{
 							sh_int2 = sh_ln2;
@@ -2013,11 +2013,11 @@ namespace priletix
 							{
 								// The same blanking as for names: the path keeps its length, so
 								// the padding computed from full paths still lines up.
-								sh_Listanioa.Add (Path.ChangeExtension(sh_f.FullName.ToString().Trim(), null)+sh_petiguta.Substring (1, sh_f.Extension.ToString().Length)+"+-+-+"+sh_petiguta.Substring (1, sh_int - sh_f.FullName.ToString().Trim().Length) + ((object)sh_f.Attributes).ToString ().Trim () + "+-+-+"+sh_petiguta.Substring(1, sh_int2-((object)sh_f.Attributes).ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_petiguta.Substring (1, sh_int3 - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
+								sh_Listanioa.Add (Path.ChangeExtension(sh_f.FullName.ToString().Trim(), null)+sh_petiguta.Substring (1, sh_f.Extension.ToString().Length)+"+-+-+"+sh_petiguta.Substring (1, sh_int - sh_f.FullName.ToString().Trim().Length) + sh_f.Attributes.ToString ().Trim () + "+-+-+"+sh_petiguta.Substring(1, sh_int2-sh_f.Attributes.ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_petiguta.Substring (1, sh_int3 - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
 							}
 							else
 							{
-								sh_Listanioa.Add (sh_f.FullName.ToString().Trim()+"+-+-+"+sh_petiguta.Substring (1, sh_int - sh_f.FullName.ToString().Trim().Length) + ((object)sh_f.Attributes).ToString ().Trim () + "+-+-+"+sh_petiguta.Substring(1, sh_int2-((object)sh_f.Attributes).ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_petiguta.Substring (1, sh_int3 - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
+								sh_Listanioa.Add (sh_f.FullName.ToString().Trim()+"+-+-+"+sh_petiguta.Substring (1, sh_int - sh_f.FullName.ToString().Trim().Length) + sh_f.Attributes.ToString ().Trim () + "+-+-+"+sh_petiguta.Substring(1, sh_int2-sh_f.Attributes.ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_petiguta.Substring (1, sh_int3 - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
 							}
 					}
 					}
@@ -2052,7 +2052,7 @@ namespace priletix
 						{
 							sh_int = sh_ln1;
 						}
-						sh_ln2 = ((object)sh_f.Attributes).ToString ().Trim().Length;
+						sh_ln2 = sh_f.Attributes.ToString ().Trim().Length;
 						if (sh_ln2 > sh_int2 )
 						{
 							sh_int2 = sh_ln2;
@@ -2072,9 +2072,9 @@ namespace priletix
 						sh_streinguladebine = sh_f.Extension.ToString()+sh_petiguta.Substring (1, 20- sh_aichechep);
 							if (sh_f.Extension.ToString () != "")
 							{
-								sh_Listanioa.Add (sh_streinguladebine + Path.ChangeExtension(sh_f.FullName.ToString().Trim(), null)+sh_petiguta.Substring (1, sh_f.Extension.ToString().Length)+"+-+-+"+sh_petiguta.Substring (1, sh_int - sh_f.FullName.ToString().Trim().Length) + ((object)sh_f.Attributes).ToString ().Trim () + "+-+-+"+sh_petiguta.Substring(1, sh_int2-((object)sh_f.Attributes).ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_petiguta.Substring (1, sh_int3 - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
+								sh_Listanioa.Add (sh_streinguladebine + Path.ChangeExtension(sh_f.FullName.ToString().Trim(), null)+sh_petiguta.Substring (1, sh_f.Extension.ToString().Length)+"+-+-+"+sh_petiguta.Substring (1, sh_int - sh_f.FullName.ToString().Trim().Length) + sh_f.Attributes.ToString ().Trim () + "+-+-+"+sh_petiguta.Substring(1, sh_int2-sh_f.Attributes.ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_petiguta.Substring (1, sh_int3 - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
 							}else{
-								sh_Listanioa.Add (sh_streinguladebine + sh_f.FullName.ToString().Trim()+"+-+-+"+sh_petiguta.Substring (1, sh_int - sh_f.FullName.ToString().Trim().Length) + ((object)sh_f.Attributes).ToString ().Trim () + "+-+-+"+sh_petiguta.Substring(1, sh_int2-((object)sh_f.Attributes).ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_petiguta.Substring (1, sh_int3 - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
+								sh_Listanioa.Add (sh_streinguladebine + sh_f.FullName.ToString().Trim()+"+-+-+"+sh_petiguta.Substring (1, sh_int - sh_f.FullName.ToString().Trim().Length) + sh_f.Attributes.ToString ().Trim () + "+-+-+"+sh_petiguta.Substring(1, sh_int2-sh_f.Attributes.ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_petiguta.Substring (1, sh_int3 - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
 							}
 					}
 					}
@@ -2108,7 +2108,7 @@ namespace priletix
 						{
 							sh_int = sh_ln1;
 						}
-						sh_ln2 = ((object)sh_f.Attributes).ToString ().Trim().Length;
+						sh_ln2 = sh_f.Attributes.ToString ().Trim().Length;
 						if (sh_ln2 > sh_int2 )
 						{
 							sh_int2 = sh_ln2;
@@ -2128,9 +2128,9 @@ namespace priletix
 						sh_streinguladebine = sh_petiguta.Substring (1, 20- sh_aichechep)+sh_f.Length.ToString();
 							if (sh_f.Extension.ToString () != "")
 							{
-								sh_Listanioa.Add (sh_streinguladebine + Path.ChangeExtension(sh_f.FullName.ToString().Trim(), null)+sh_petiguta.Substring (1, sh_f.Extension.ToString().Length)+"+-+-+"+sh_petiguta.Substring (1, sh_int - sh_f.FullName.ToString().Trim().Length) + ((object)sh_f.Attributes).ToString ().Trim () + "+-+-+"+sh_petiguta.Substring(1, sh_int2-((object)sh_f.Attributes).ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_petiguta.Substring (1, sh_int3 - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
+								sh_Listanioa.Add (sh_streinguladebine + Path.ChangeExtension(sh_f.FullName.ToString().Trim(), null)+sh_petiguta.Substring (1, sh_f.Extension.ToString().Length)+"+-+-+"+sh_petiguta.Substring (1, sh_int - sh_f.FullName.ToString().Trim().Length) + sh_f.Attributes.ToString ().Trim () + "+-+-+"+sh_petiguta.Substring(1, sh_int2-sh_f.Attributes.ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_petiguta.Substring (1, sh_int3 - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
 							}else{
-								sh_Listanioa.Add (sh_streinguladebine + sh_f.FullName.ToString().Trim()+"+-+-+"+sh_petiguta.Substring (1, sh_int - sh_f.FullName.ToString().Trim().Length) + ((object)sh_f.Attributes).ToString ().Trim () + "+-+-+"+sh_petiguta.Substring(1, sh_int2-((object)sh_f.Attributes).ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_petiguta.Substring (1, sh_int3 - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
+								sh_Listanioa.Add (sh_streinguladebine + sh_f.FullName.ToString().Trim()+"+-+-+"+sh_petiguta.Substring (1, sh_int - sh_f.FullName.ToString().Trim().Length) + sh_f.Attributes.ToString ().Trim () + "+-+-+"+sh_petiguta.Substring(1, sh_int2-sh_f.Attributes.ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_petiguta.Substring (1, sh_int3 - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
 							}
 					}
 					}
@@ -2165,7 +2165,7 @@ namespace priletix
 						{
 							sh_int = sh_ln1;
 						}
-						sh_ln2 = ((object)sh_f.Attributes).ToString ().Trim().Length;
+						sh_ln2 = sh_f.Attributes.ToString ().Trim().Length;
 						if (sh_ln2 > sh_int2 )
 						{
 							sh_int2 = sh_ln2;
@@ -2202,9 +2202,9 @@ namespace priletix
 						
 							if (sh_f.Extension.ToString () != "")
 							{
-								sh_Listanioa.Add (sh_stringpetiguta + Path.ChangeExtension(sh_f.FullName.ToString().Trim(), null)+sh_petiguta.Substring (1, sh_f.Extension.ToString().Length)+"+-+-+"+sh_petiguta.Substring (1, sh_int - sh_f.FullName.ToString().Trim().Length) + ((object)sh_f.Attributes).ToString ().Trim () + "+-+-+"+sh_petiguta.Substring(1, sh_int2-((object)sh_f.Attributes).ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_petiguta.Substring (1, sh_int3 - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
+								sh_Listanioa.Add (sh_stringpetiguta + Path.ChangeExtension(sh_f.FullName.ToString().Trim(), null)+sh_petiguta.Substring (1, sh_f.Extension.ToString().Length)+"+-+-+"+sh_petiguta.Substring (1, sh_int - sh_f.FullName.ToString().Trim().Length) + sh_f.Attributes.ToString ().Trim () + "+-+-+"+sh_petiguta.Substring(1, sh_int2-sh_f.Attributes.ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_petiguta.Substring (1, sh_int3 - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
 							}else{
-								sh_Listanioa.Add (sh_stringpetiguta + sh_f.FullName.ToString().Trim()+"+-+-+"+sh_petiguta.Substring (1, sh_int - sh_f.FullName.ToString().Trim().Length) + ((object)sh_f.Attributes).ToString ().Trim () + "+-+-+"+sh_petiguta.Substring(1, sh_int2-((object)sh_f.Attributes).ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_petiguta.Substring (1, sh_int3 - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
+								sh_Listanioa.Add (sh_stringpetiguta + sh_f.FullName.ToString().Trim()+"+-+-+"+sh_petiguta.Substring (1, sh_int - sh_f.FullName.ToString().Trim().Length) + sh_f.Attributes.ToString ().Trim () + "+-+-+"+sh_petiguta.Substring(1, sh_int2-sh_f.Attributes.ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_petiguta.Substring (1, sh_int3 - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
 							}
 					}
 					}
