@@ -46,7 +46,7 @@ namespace priletix
 				[STAThread]
 				public static ArrayList sh_PreluareListaDirectoare(int sh_NrAdancime)
 				{
-					ArrayList ssss = new ArrayList();
+					ArrayList sh_ToateDirectoarele = new ArrayList();
 					ArrayList aEntriesR = new ArrayList();
 					Stack<string> sh_Stack = new Stack<string>();
 					string[] aEntries;
@@ -54,16 +54,16 @@ namespace priletix
 					// Separators become '<' so they can be counted with a plain substring search.
 					// '<' cannot appear in a Windows file or folder name, so swapping it back later
 					// restores each path exactly.
-					string sh_Stiva = sh_DirectorInit.Replace (Path.DirectorySeparatorChar.ToString(),"<");
+					string sh_Radacina = sh_DirectorInit.Replace (Path.DirectorySeparatorChar.ToString(),"<");
 					// The depth limit is counted in separators: the requested depth plus the
 					// separators already in the root path. Example: the root C:\Root has one
 					// separator, so depth 2 allows up to three, keeping C:\Root\A\B but dropping
 					// C:\Root\A\B\C. A trailing separator on the root, as in C:\, is not counted
 					// here or in the filter below, since its subfolders carry no extra one.
-					sh_NrAdancime = sh_NrAdancime + CountChar ("<", sh_Stiva.TrimEnd ('<'));
+					sh_NrAdancime = sh_NrAdancime + CountChar ("<", sh_Radacina.TrimEnd ('<'));
 					// The root itself is part of the result. Its separator count equals the base,
 					// so it passes the filter for any depth of zero or more.
-					ssss.Add (sh_DirectorInit.Replace (Path.DirectorySeparatorChar.ToString(),"<") );
+					sh_ToateDirectoarele.Add (sh_DirectorInit.Replace (Path.DirectorySeparatorChar.ToString(),"<") );
 					// An explicit stack replaces recursion. The visiting order is depth-first but
 					// has no effect on the result, because the list is sorted at the end.
 					sh_Stack.Push(sh_DirectorInit);
@@ -83,7 +83,7 @@ namespace priletix
 								{
 		                            // Each subfolder is stored with '<' separators for counting
 		                            // and pushed so its own children are read in turn.
-		                            ssss.Add ( cur.Replace (Path.DirectorySeparatorChar.ToString(),"<") );
+		                            sh_ToateDirectoarele.Add ( cur.Replace (Path.DirectorySeparatorChar.ToString(),"<") );
 									sh_Stack.Push(cur);
 								}
 							}
@@ -95,15 +95,15 @@ namespace priletix
 						{
 						}
 					}
-					foreach (string sh4 in ssss)
+					foreach (string sh_Cale in sh_ToateDirectoarele)
 					{
 						// Keeps only paths whose separator count is within the limit. A negative
 						// depth drops everything, the root included.
-						if (CountChar("<", sh4.TrimEnd ('<')) <= sh_NrAdancime)
+						if (CountChar("<", sh_Cale.TrimEnd ('<')) <= sh_NrAdancime)
 						{
 							// Separators go back to the system separator, so callers receive ordinary
 							// paths.
-							aEntriesR.Add ( sh4.Replace ("<",Path.DirectorySeparatorChar.ToString()) );
+							aEntriesR.Add ( sh_Cale.Replace ("<",Path.DirectorySeparatorChar.ToString()) );
 						}
 					}
 					// Sorts by path text with the default comparer, so a folder comes before its
@@ -119,7 +119,7 @@ namespace priletix
 				public static ArrayList sh_PreluareDir()
 				{
 					DirectoryInfo sh_diri         = new DirectoryInfo (sh_DirectorInit);
-					ArrayList     sh_Listanioa   = new ArrayList ();
+					ArrayList     sh_ListaLinii   = new ArrayList ();
 					try
 					{
 					// DirectoryInfo[] is stored as FileSystemInfo[] through array covariance.
@@ -129,7 +129,7 @@ namespace priletix
 					sh_diri.ToString ();
 					foreach ( FileSystemInfo sh_f in sh_fi ) 
 					{ 
-						sh_Listanioa.Add (sh_f.Name.ToString().Trim());
+						sh_ListaLinii.Add (sh_f.Name.ToString().Trim());
 					}
 					}
 					catch 
@@ -137,9 +137,9 @@ namespace priletix
 						// Any failure drops the exception and appends a marker line after whatever
 						// entries were already added. The marker is the only sign of failure the
 						// caller gets.
-						sh_Listanioa.Add (sh_diri.ToString().Trim()+" - <><>"); 
+						sh_ListaLinii.Add (sh_diri.ToString().Trim()+" - <><>"); 
 					}
-					return sh_Listanioa;
+					return sh_ListaLinii;
 				}
 				
 				/// <summary>
@@ -150,7 +150,7 @@ namespace priletix
 				public static ArrayList sh_PreluareDirSortExtensSize()
 				{
 					DirectoryInfo sh_diri         = new DirectoryInfo (sh_DirectorInit);
-					ArrayList     sh_Listanioa   = new ArrayList ();
+					ArrayList     sh_ListaLinii   = new ArrayList ();
 					try
 					{
 					FileSystemInfo[] sh_fi       = sh_diri.GetDirectories();
@@ -159,14 +159,14 @@ namespace priletix
 					{ 
 						// Folders have neither extension nor size, so a blank 20-character prefix
 						// gives them the same width as the keys on file lines.
-						sh_Listanioa.Add ("                    "+sh_f.Name.ToString().Trim());
+						sh_ListaLinii.Add ("                    "+sh_f.Name.ToString().Trim());
 					}
 					}
 					catch 
 					{ 
-						sh_Listanioa.Add ("                     - <><>"); 
+						sh_ListaLinii.Add ("                     - <><>"); 
 					}
-					return sh_Listanioa;
+					return sh_ListaLinii;
 				}
 				
 				/// <summary>
@@ -176,12 +176,12 @@ namespace priletix
 				public static ArrayList sh_PreluareDirSortData()
 				{
 					DirectoryInfo sh_diri         = new DirectoryInfo (sh_DirectorInit);
-					ArrayList     sh_Listanioa   = new ArrayList ();
+					ArrayList     sh_ListaLinii   = new ArrayList ();
 					try
 					{
 					FileSystemInfo[] sh_fi       = sh_diri.GetDirectories();
 					sh_diri.ToString ();
-					string sh_stringul1,sh_stringul2,sh_stringul3,sh_stringul4,sh_stringul5,sh_stringul6,sh_stringpetiguta;
+					string sh_stringul1,sh_stringul2,sh_stringul3,sh_stringul4,sh_stringul5,sh_stringul6,sh_CheieData;
 					foreach ( FileSystemInfo sh_f in sh_fi ) 
 					{ 
 						sh_stringul1 = sh_f.CreationTime.Year.ToString ();
@@ -210,16 +210,16 @@ namespace priletix
 						// digits each. With a four-digit year the key is 14 characters, so text
 						// order matches chronological order and the name always starts at offset
 						// 14.
-						sh_stringpetiguta = sh_stringul1+sh_stringul2+sh_stringul3+sh_stringul4+sh_stringul5+sh_stringul6;
+						sh_CheieData = sh_stringul1+sh_stringul2+sh_stringul3+sh_stringul4+sh_stringul5+sh_stringul6;
 						
-						sh_Listanioa.Add (sh_stringpetiguta+sh_f.Name.ToString().Trim());
+						sh_ListaLinii.Add (sh_CheieData+sh_f.Name.ToString().Trim());
 					}
 					}
 					catch 
 					{ 
-						sh_Listanioa.Add (" - <><>"); 
+						sh_ListaLinii.Add (" - <><>"); 
 					}
-					return sh_Listanioa;
+					return sh_ListaLinii;
 				}
 				
 				/// <summary>
@@ -229,44 +229,44 @@ namespace priletix
 				public static ArrayList sh_PreluareDirComplet()
 				{
 					DirectoryInfo sh_diri         = new DirectoryInfo (sh_DirectorInit);
-					ArrayList     sh_Listanioa   = new ArrayList ();
+					ArrayList     sh_ListaLinii   = new ArrayList ();
 					try
 					{
 					FileSystemInfo[] sh_fi       = sh_diri.GetDirectories();
 					sh_diri.ToString ();
-					int sh_int,sh_int2;
-					sh_int = 0; 
-					sh_int2 = 0;
+					int sh_LatimeNume,sh_LatimeAtribute;
+					sh_LatimeNume = 0; 
+					sh_LatimeAtribute = 0;
 					// This run of spaces is the padding source, since Substring(1, n) yields n
 					// spaces. Every width taken from it needs n + 1 to fit within its length.
 					// Otherwise Substring throws and the listing ends with the marker.
-					string sh_streing2 = "                                                                                                                                                                                                                                                                ";
+					string sh_Spatii = "                                                                                                                                                                                                                                                                ";
 					foreach ( FileSystemInfo sh_f in sh_fi ) 
 					{
 						int sh_ln1;
 						sh_ln1 = sh_f.Name.ToString().Trim().Length;
 						// The first pass only measures: the widest name and the widest attribute
 						// text. The second pass needs both before it can pad.
-						if (sh_ln1 >sh_int )
+						if (sh_ln1 >sh_LatimeNume )
 						{
-							sh_int = sh_ln1;
+							sh_LatimeNume = sh_ln1;
 						}
 						int sh_ln2;
 						// Attributes print as the enum's text, for example "Directory" or "Hidden,
 						// Directory". Their widths therefore differ between entries, which is why
 						// this column is padded as well.
 						sh_ln2 = sh_f.Attributes.ToString ().Length;
-						if (sh_ln2 > sh_int2 )
+						if (sh_ln2 > sh_LatimeAtribute )
 						{
-							sh_int2 = sh_ln2;
+							sh_LatimeAtribute = sh_ln2;
 						}
 					}
 					
 					// Each column is as wide as its longest entry plus 5, so the longest entry is
 					// followed by 5 spaces. Example: names "ab" and "abcdef" give width 11, so
 					// "ab" gets 9 spaces and "abcdef" gets 5.
-					sh_int = sh_int + 5;
-					sh_int2 = sh_int2 + 5;
+					sh_LatimeNume = sh_LatimeNume + 5;
+					sh_LatimeAtribute = sh_LatimeAtribute + 5;
 					
 					foreach ( FileSystemInfo sh_f in sh_fi ) 
 					{
@@ -275,14 +275,14 @@ namespace priletix
 						// creation time. The separator comes before the padding, and since its
 						// length is fixed, alignment is kept. The time uses the current culture's
 						// default format.
-						sh_Listanioa.Add (sh_f.Name.ToString().Trim()+"+-+-+"+sh_streing2.Substring (1, sh_int - sh_f.Name.ToString().Trim().Length) + sh_f.Attributes.ToString () + "-+-+-"+sh_streing2.Substring (1, sh_int2-sh_f.Attributes.ToString ().Trim().Length)+sh_f.CreationTime );
+						sh_ListaLinii.Add (sh_f.Name.ToString().Trim()+"+-+-+"+sh_Spatii.Substring (1, sh_LatimeNume - sh_f.Name.ToString().Trim().Length) + sh_f.Attributes.ToString () + "-+-+-"+sh_Spatii.Substring (1, sh_LatimeAtribute-sh_f.Attributes.ToString ().Trim().Length)+sh_f.CreationTime );
 					}
 					}
 					catch 
 					{ 
-						sh_Listanioa.Add (" - <><>"); 
+						sh_ListaLinii.Add (" - <><>"); 
 					}
-					return sh_Listanioa;
+					return sh_ListaLinii;
 				}
 				
 				/// <summary>
@@ -292,47 +292,47 @@ namespace priletix
 				public static ArrayList sh_PreluareDirCompletSortExtensSize()
 				{
 					DirectoryInfo sh_diri         = new DirectoryInfo (sh_DirectorInit);
-					ArrayList     sh_Listanioa   = new ArrayList ();
+					ArrayList     sh_ListaLinii   = new ArrayList ();
 					try
 					{
 					FileSystemInfo[] sh_fi       = sh_diri.GetDirectories();
 					sh_diri.ToString ();
-					int sh_int,sh_int2;
-					sh_int = 0; 
-					sh_int2 = 0;
-					string sh_streing2 = "                                                                                                                                                                                                                                                                ";
+					int sh_LatimeNume,sh_LatimeAtribute;
+					sh_LatimeNume = 0; 
+					sh_LatimeAtribute = 0;
+					string sh_Spatii = "                                                                                                                                                                                                                                                                ";
 					foreach ( FileSystemInfo sh_f in sh_fi ) 
 					{
 						int sh_ln1;
 						sh_ln1 = sh_f.Name.ToString().Trim().Length;
-						if (sh_ln1 >sh_int )
+						if (sh_ln1 >sh_LatimeNume )
 						{
-							sh_int = sh_ln1;
+							sh_LatimeNume = sh_ln1;
 						}
 						int sh_ln2;
 						sh_ln2 = sh_f.Attributes.ToString ().Length;
-						if (sh_ln2 > sh_int2 )
+						if (sh_ln2 > sh_LatimeAtribute )
 						{
-							sh_int2 = sh_ln2;
+							sh_LatimeAtribute = sh_ln2;
 						}
 					}
 					
-					sh_int = sh_int + 5;
-					sh_int2 = sh_int2 + 5;
+					sh_LatimeNume = sh_LatimeNume + 5;
+					sh_LatimeAtribute = sh_LatimeAtribute + 5;
 					
 					foreach ( FileSystemInfo sh_f in sh_fi ) 
 					{
 						
 						// The prefix makes these lines 20 characters longer without changing the
 						// column widths measured behind it.
-						sh_Listanioa.Add ("                    "+sh_f.Name.ToString().Trim()+"+-+-+"+sh_streing2.Substring (1, sh_int - sh_f.Name.ToString().Trim().Length) + sh_f.Attributes.ToString () + "-+-+-"+sh_streing2.Substring (1, sh_int2-sh_f.Attributes.ToString ().Trim().Length)+sh_f.CreationTime );
+						sh_ListaLinii.Add ("                    "+sh_f.Name.ToString().Trim()+"+-+-+"+sh_Spatii.Substring (1, sh_LatimeNume - sh_f.Name.ToString().Trim().Length) + sh_f.Attributes.ToString () + "-+-+-"+sh_Spatii.Substring (1, sh_LatimeAtribute-sh_f.Attributes.ToString ().Trim().Length)+sh_f.CreationTime );
 					}
 					}
 					catch 
 					{ 
-						sh_Listanioa.Add ("                     - <><>"); 
+						sh_ListaLinii.Add ("                     - <><>"); 
 					}
-					return sh_Listanioa;
+					return sh_ListaLinii;
 				}
 				
 				/// <summary>
@@ -342,34 +342,34 @@ namespace priletix
 				public static ArrayList sh_PreluareDirCompletSortData()
 				{
 					DirectoryInfo sh_diri         = new DirectoryInfo (sh_DirectorInit);
-					ArrayList     sh_Listanioa   = new ArrayList ();
+					ArrayList     sh_ListaLinii   = new ArrayList ();
 					try
 					{
 					FileSystemInfo[] sh_fi       = sh_diri.GetDirectories();
 					sh_diri.ToString ();
-					int sh_int,sh_int2;
-					sh_int = 0; 
-					sh_int2 = 0;
-					string sh_streing2 = "                                                                                                                                                                                                                                                                ";
+					int sh_LatimeNume,sh_LatimeAtribute;
+					sh_LatimeNume = 0; 
+					sh_LatimeAtribute = 0;
+					string sh_Spatii = "                                                                                                                                                                                                                                                                ";
 					foreach ( FileSystemInfo sh_f in sh_fi ) 
 					{
 						int sh_ln1;
 						sh_ln1 = sh_f.Name.ToString().Trim().Length;
-						if (sh_ln1 >sh_int )
+						if (sh_ln1 >sh_LatimeNume )
 						{
-							sh_int = sh_ln1;
+							sh_LatimeNume = sh_ln1;
 						}
 						int sh_ln2;
 						sh_ln2 = sh_f.Attributes.ToString ().Length;
-						if (sh_ln2 > sh_int2 )
+						if (sh_ln2 > sh_LatimeAtribute )
 						{
-							sh_int2 = sh_ln2;
+							sh_LatimeAtribute = sh_ln2;
 						}
 					}
 					
-					sh_int = sh_int + 5;
-					sh_int2 = sh_int2 + 5;
-					string sh_stringul1,sh_stringul2,sh_stringul3,sh_stringul4,sh_stringul5,sh_stringul6,sh_stringpetiguta;
+					sh_LatimeNume = sh_LatimeNume + 5;
+					sh_LatimeAtribute = sh_LatimeAtribute + 5;
+					string sh_stringul1,sh_stringul2,sh_stringul3,sh_stringul4,sh_stringul5,sh_stringul6,sh_CheieData;
 					foreach ( FileSystemInfo sh_f in sh_fi ) 
 					{ 
 						sh_stringul1 = sh_f.CreationTime.Year.ToString ();
@@ -390,18 +390,18 @@ namespace priletix
 						if (sh_f.CreationTime.Second < 10) {sh_stringul6 = "0"+sh_f.CreationTime.Second.ToString ();}
 						else {sh_stringul6 = sh_f.CreationTime.Second.ToString ();}
 						
-						sh_stringpetiguta = sh_stringul1+sh_stringul2+sh_stringul3+sh_stringul4+sh_stringul5+sh_stringul6;
+						sh_CheieData = sh_stringul1+sh_stringul2+sh_stringul3+sh_stringul4+sh_stringul5+sh_stringul6;
 						
 						// The date key comes first and is fixed at 14 characters, so the columns
 						// after it stay aligned.
-						sh_Listanioa.Add (sh_stringpetiguta+sh_f.Name.ToString().Trim()+"+-+-+"+sh_streing2.Substring (1, sh_int - sh_f.Name.ToString().Trim().Length) + sh_f.Attributes.ToString () + "-+-+-"+sh_streing2.Substring (1, sh_int2-sh_f.Attributes.ToString ().Trim().Length)+sh_f.CreationTime );
+						sh_ListaLinii.Add (sh_CheieData+sh_f.Name.ToString().Trim()+"+-+-+"+sh_Spatii.Substring (1, sh_LatimeNume - sh_f.Name.ToString().Trim().Length) + sh_f.Attributes.ToString () + "-+-+-"+sh_Spatii.Substring (1, sh_LatimeAtribute-sh_f.Attributes.ToString ().Trim().Length)+sh_f.CreationTime );
 					}
 					}
 					catch 
 					{ 
-						sh_Listanioa.Add (" - <><>"); 
+						sh_ListaLinii.Add (" - <><>"); 
 					}
-					return sh_Listanioa;
+					return sh_ListaLinii;
 				}
 				
 				/// <summary>
@@ -411,21 +411,21 @@ namespace priletix
 				public static ArrayList sh_PreluareDirFullPath( )
 				{
 					DirectoryInfo sh_diri         = new DirectoryInfo (sh_DirectorInit);
-					ArrayList     sh_Listanioa   = new ArrayList ();
+					ArrayList     sh_ListaLinii   = new ArrayList ();
 					try
 					{
 					FileSystemInfo[] sh_fi       = sh_diri.GetDirectories();
 					sh_diri.ToString ();
 					foreach ( FileSystemInfo sh_f in sh_fi ) 
 					{ 
-						sh_Listanioa.Add (sh_f.FullName.ToString().Trim());
+						sh_ListaLinii.Add (sh_f.FullName.ToString().Trim());
 					}
 					}
 					catch 
 					{ 
-						sh_Listanioa.Add (" - <><>"); 
+						sh_ListaLinii.Add (" - <><>"); 
 					}
-					return sh_Listanioa;
+					return sh_ListaLinii;
 				}
 				
 				/// <summary>
@@ -435,21 +435,21 @@ namespace priletix
 				public static ArrayList sh_PreluareDirFullPathSortExtensSize()
 				{
 					DirectoryInfo sh_diri         = new DirectoryInfo (sh_DirectorInit);
-					ArrayList     sh_Listanioa   = new ArrayList ();
+					ArrayList     sh_ListaLinii   = new ArrayList ();
 					try
 					{
 					FileSystemInfo[] sh_fi       = sh_diri.GetDirectories();
 					sh_diri.ToString ();
 					foreach ( FileSystemInfo sh_f in sh_fi ) 
 					{ 
-						sh_Listanioa.Add ("                    "+sh_f.FullName.ToString().Trim());
+						sh_ListaLinii.Add ("                    "+sh_f.FullName.ToString().Trim());
 					}
 					}
 					catch 
 					{ 
-						sh_Listanioa.Add ("                     - <><>"); 
+						sh_ListaLinii.Add ("                     - <><>"); 
 					}
-					return sh_Listanioa;
+					return sh_ListaLinii;
 				}
 				
 				/// <summary>
@@ -459,12 +459,12 @@ namespace priletix
 				public static ArrayList sh_PreluareDirFullPathSortData( )
 				{
 					DirectoryInfo sh_diri         = new DirectoryInfo (sh_DirectorInit);
-					ArrayList     sh_Listanioa   = new ArrayList ();
+					ArrayList     sh_ListaLinii   = new ArrayList ();
 					try
 					{
 					FileSystemInfo[] sh_fi       = sh_diri.GetDirectories();
 					sh_diri.ToString ();
-					string sh_stringul1,sh_stringul2,sh_stringul3,sh_stringul4,sh_stringul5,sh_stringul6,sh_stringpetiguta;
+					string sh_stringul1,sh_stringul2,sh_stringul3,sh_stringul4,sh_stringul5,sh_stringul6,sh_CheieData;
 					foreach ( FileSystemInfo sh_f in sh_fi ) 
 					{ 
 						sh_stringul1 = sh_f.CreationTime.Year.ToString ();
@@ -485,18 +485,18 @@ namespace priletix
 						if (sh_f.CreationTime.Second < 10) {sh_stringul6 = "0"+sh_f.CreationTime.Second.ToString ();}
 						else {sh_stringul6 = sh_f.CreationTime.Second.ToString ();}
 						
-						sh_stringpetiguta = sh_stringul1+sh_stringul2+sh_stringul3+sh_stringul4+sh_stringul5+sh_stringul6;
+						sh_CheieData = sh_stringul1+sh_stringul2+sh_stringul3+sh_stringul4+sh_stringul5+sh_stringul6;
 						
 						// A key followed directly by the full path, with no separator between
 						// them.
-						sh_Listanioa.Add (sh_stringpetiguta+sh_f.FullName.ToString().Trim());
+						sh_ListaLinii.Add (sh_CheieData+sh_f.FullName.ToString().Trim());
 					}
 					}
 					catch 
 					{ 
-						sh_Listanioa.Add (" - <><>"); 
+						sh_ListaLinii.Add (" - <><>"); 
 					}
-					return sh_Listanioa;
+					return sh_ListaLinii;
 				}
 				
 				/// <summary>
@@ -507,15 +507,15 @@ namespace priletix
 				public static ArrayList sh_PreluareDirFullPathComplet( )
 				{
 					DirectoryInfo sh_diri         = new DirectoryInfo (sh_DirectorInit);
-					ArrayList     sh_Listanioa   = new ArrayList ();
+					ArrayList     sh_ListaLinii   = new ArrayList ();
 					try
 					{
 					FileSystemInfo[] sh_fi       = sh_diri.GetDirectories();
 					sh_diri.ToString ();
-					int sh_int,sh_int2;
-					sh_int = 0; 
-					sh_int2 = 0;
-					string sh_streing2 = "                                                                                                                                                                                                                                                                ";
+					int sh_LatimeNume,sh_LatimeAtribute;
+					sh_LatimeNume = 0; 
+					sh_LatimeAtribute = 0;
+					string sh_Spatii = "                                                                                                                                                                                                                                                                ";
 					foreach ( FileSystemInfo sh_f in sh_fi ) 
 					{
 						int sh_ln1;
@@ -523,32 +523,32 @@ namespace priletix
 						// every line. The longest path plus 5 must still fit within the spaces
 						// string.
 						sh_ln1 = sh_f.FullName.ToString().Trim().Length;
-						if (sh_ln1 >sh_int )
+						if (sh_ln1 >sh_LatimeNume )
 						{
-							sh_int = sh_ln1;
+							sh_LatimeNume = sh_ln1;
 						}
 						int sh_ln2;
 						sh_ln2 = sh_f.Attributes.ToString ().Length;
-						if (sh_ln2 > sh_int2 )
+						if (sh_ln2 > sh_LatimeAtribute )
 						{
-							sh_int2 = sh_ln2;
+							sh_LatimeAtribute = sh_ln2;
 						}
 					}
 					
-					sh_int = sh_int + 5;
-					sh_int2 = sh_int2 + 5;
+					sh_LatimeNume = sh_LatimeNume + 5;
+					sh_LatimeAtribute = sh_LatimeAtribute + 5;
 					
 					foreach ( FileSystemInfo sh_f in sh_fi ) 
 					{
 						
-						sh_Listanioa.Add (sh_f.FullName.ToString().Trim()+"+-+-+"+sh_streing2.Substring (1, sh_int - sh_f.FullName.ToString().Trim().Length) + sh_f.Attributes.ToString () + "-+-+-"+sh_streing2.Substring (1, sh_int2-sh_f.Attributes.ToString ().Trim().Length)+sh_f.CreationTime );
+						sh_ListaLinii.Add (sh_f.FullName.ToString().Trim()+"+-+-+"+sh_Spatii.Substring (1, sh_LatimeNume - sh_f.FullName.ToString().Trim().Length) + sh_f.Attributes.ToString () + "-+-+-"+sh_Spatii.Substring (1, sh_LatimeAtribute-sh_f.Attributes.ToString ().Trim().Length)+sh_f.CreationTime );
 					}
 					}
 					catch 
 					{ 
-						sh_Listanioa.Add (" - <><>"); 
+						sh_ListaLinii.Add (" - <><>"); 
 					}
-					return sh_Listanioa;
+					return sh_ListaLinii;
 				}
 				
 				/// <summary>
@@ -558,45 +558,45 @@ namespace priletix
 				public static ArrayList sh_PreluareDirFullPathCompletSortExtensSize()
 				{
 					DirectoryInfo sh_diri         = new DirectoryInfo (sh_DirectorInit);
-					ArrayList     sh_Listanioa   = new ArrayList ();
+					ArrayList     sh_ListaLinii   = new ArrayList ();
 					try
 					{
 					FileSystemInfo[] sh_fi       = sh_diri.GetDirectories();
 					sh_diri.ToString ();
-					int sh_int,sh_int2;
-					sh_int = 0; 
-					sh_int2 = 0;
-					string sh_streing2 = "                                                                                                                                                                                                                                                                ";
+					int sh_LatimeNume,sh_LatimeAtribute;
+					sh_LatimeNume = 0; 
+					sh_LatimeAtribute = 0;
+					string sh_Spatii = "                                                                                                                                                                                                                                                                ";
 					foreach ( FileSystemInfo sh_f in sh_fi ) 
 					{
 						int sh_ln1;
 						sh_ln1 = sh_f.FullName.ToString().Trim().Length;
-						if (sh_ln1 >sh_int )
+						if (sh_ln1 >sh_LatimeNume )
 						{
-							sh_int = sh_ln1;
+							sh_LatimeNume = sh_ln1;
 						}
 						int sh_ln2;
 						sh_ln2 = sh_f.Attributes.ToString ().Length;
-						if (sh_ln2 > sh_int2 )
+						if (sh_ln2 > sh_LatimeAtribute )
 						{
-							sh_int2 = sh_ln2;
+							sh_LatimeAtribute = sh_ln2;
 						}
 					}
 					
-					sh_int = sh_int + 5;
-					sh_int2 = sh_int2 + 5;
+					sh_LatimeNume = sh_LatimeNume + 5;
+					sh_LatimeAtribute = sh_LatimeAtribute + 5;
 					
 					foreach ( FileSystemInfo sh_f in sh_fi ) 
 					{
 						
-						sh_Listanioa.Add ("                    "+sh_f.FullName.ToString().Trim()+"+-+-+"+sh_streing2.Substring (1, sh_int - sh_f.FullName.ToString().Trim().Length) + sh_f.Attributes.ToString () + "-+-+-"+sh_streing2.Substring (1, sh_int2-sh_f.Attributes.ToString ().Trim().Length)+sh_f.CreationTime );
+						sh_ListaLinii.Add ("                    "+sh_f.FullName.ToString().Trim()+"+-+-+"+sh_Spatii.Substring (1, sh_LatimeNume - sh_f.FullName.ToString().Trim().Length) + sh_f.Attributes.ToString () + "-+-+-"+sh_Spatii.Substring (1, sh_LatimeAtribute-sh_f.Attributes.ToString ().Trim().Length)+sh_f.CreationTime );
 					}
 					}
 					catch 
 					{ 
-						sh_Listanioa.Add ("                     - <><>"); 
+						sh_ListaLinii.Add ("                     - <><>"); 
 					}
-					return sh_Listanioa;
+					return sh_ListaLinii;
 				}
 				
 				/// <summary>
@@ -606,34 +606,34 @@ namespace priletix
 				public static ArrayList sh_PreluareDirFullPathCompletSortData()
 				{
 					DirectoryInfo sh_diri         = new DirectoryInfo (sh_DirectorInit);
-					ArrayList     sh_Listanioa   = new ArrayList ();
+					ArrayList     sh_ListaLinii   = new ArrayList ();
 					try
 					{
 					FileSystemInfo[] sh_fi       = sh_diri.GetDirectories();
 					sh_diri.ToString ();
-					int sh_int,sh_int2;
-					sh_int = 0; 
-					sh_int2 = 0;
-					string sh_streing2 = "                                                                                                                                                                                                                                                                ";
+					int sh_LatimeNume,sh_LatimeAtribute;
+					sh_LatimeNume = 0; 
+					sh_LatimeAtribute = 0;
+					string sh_Spatii = "                                                                                                                                                                                                                                                                ";
 					foreach ( FileSystemInfo sh_f in sh_fi ) 
 					{
 						int sh_ln1;
 						sh_ln1 = sh_f.FullName.ToString().Trim().Length;
-						if (sh_ln1 >sh_int )
+						if (sh_ln1 >sh_LatimeNume )
 						{
-							sh_int = sh_ln1;
+							sh_LatimeNume = sh_ln1;
 						}
 						int sh_ln2;
 						sh_ln2 = sh_f.Attributes.ToString ().Length;
-						if (sh_ln2 > sh_int2 )
+						if (sh_ln2 > sh_LatimeAtribute )
 						{
-							sh_int2 = sh_ln2;
+							sh_LatimeAtribute = sh_ln2;
 						}
 					}
 					
-					sh_int = sh_int + 5;
-					sh_int2 = sh_int2 + 5;
-					string sh_stringul1,sh_stringul2,sh_stringul3,sh_stringul4,sh_stringul5,sh_stringul6,sh_stringpetiguta;
+					sh_LatimeNume = sh_LatimeNume + 5;
+					sh_LatimeAtribute = sh_LatimeAtribute + 5;
+					string sh_stringul1,sh_stringul2,sh_stringul3,sh_stringul4,sh_stringul5,sh_stringul6,sh_CheieData;
 					foreach ( FileSystemInfo sh_f in sh_fi ) 
 					{ 
 						sh_stringul1 = sh_f.CreationTime.Year.ToString ();
@@ -654,16 +654,16 @@ namespace priletix
 						if (sh_f.CreationTime.Second < 10) {sh_stringul6 = "0"+sh_f.CreationTime.Second.ToString ();}
 						else {sh_stringul6 = sh_f.CreationTime.Second.ToString ();}
 						
-						sh_stringpetiguta = sh_stringul1+sh_stringul2+sh_stringul3+sh_stringul4+sh_stringul5+sh_stringul6;
+						sh_CheieData = sh_stringul1+sh_stringul2+sh_stringul3+sh_stringul4+sh_stringul5+sh_stringul6;
 						
-						sh_Listanioa.Add (sh_stringpetiguta+sh_f.FullName.ToString().Trim()+"+-+-+"+sh_streing2.Substring (1, sh_int - sh_f.FullName.ToString().Trim().Length) + sh_f.Attributes.ToString () + "-+-+-"+sh_streing2.Substring (1, sh_int2-sh_f.Attributes.ToString ().Trim().Length)+sh_f.CreationTime );
+						sh_ListaLinii.Add (sh_CheieData+sh_f.FullName.ToString().Trim()+"+-+-+"+sh_Spatii.Substring (1, sh_LatimeNume - sh_f.FullName.ToString().Trim().Length) + sh_f.Attributes.ToString () + "-+-+-"+sh_Spatii.Substring (1, sh_LatimeAtribute-sh_f.Attributes.ToString ().Trim().Length)+sh_f.CreationTime );
 					}
 					}
 					catch 
 					{ 
-						sh_Listanioa.Add (" - <><>"); 
+						sh_ListaLinii.Add (" - <><>"); 
 					}
-					return sh_Listanioa;
+					return sh_ListaLinii;
 				}
 				
 				/// <summary>
@@ -673,7 +673,7 @@ namespace priletix
 				public static ArrayList sh_PreluareFile()
 				{
 					DirectoryInfo sh_diri         = new DirectoryInfo (sh_DirectorInit);
-					ArrayList     sh_Listanioa   = new ArrayList ();
+					ArrayList     sh_ListaLinii   = new ArrayList ();
 					try
 					{
 					// Only files directly in the root are listed, not subfolders. An empty folder
@@ -682,14 +682,14 @@ namespace priletix
 					sh_diri.ToString ();
 					foreach ( FileInfo sh_f in sh_fi ) 
 					{ 
-						sh_Listanioa.Add (sh_f.Name.ToString().Trim());
+						sh_ListaLinii.Add (sh_f.Name.ToString().Trim());
 					}
 					}
 					catch 
 					{ 
-						sh_Listanioa.Add ("<><>"); 
+						sh_ListaLinii.Add ("<><>"); 
 					}
-					return sh_Listanioa;
+					return sh_ListaLinii;
 				}
 				
 				/// <summary>
@@ -699,31 +699,31 @@ namespace priletix
 				public static ArrayList sh_PreluareFileSortExtens()
 				{
 					DirectoryInfo sh_diri         = new DirectoryInfo (sh_DirectorInit);
-					ArrayList     sh_Listanioa   = new ArrayList ();
+					ArrayList     sh_ListaLinii   = new ArrayList ();
 					try
 					{
 					FileInfo[] sh_fi       = sh_diri.GetFiles();
 					sh_diri.ToString ();
-					string sh_petiguta = "                                                                                                                                                                                                                                                                ";
-					int sh_aichechep;
-					string sh_streinguladebine;
+					string sh_Spatii = "                                                                                                                                                                                                                                                                ";
+					int sh_LungimeCheie;
+					string sh_CheieSortare;
 					foreach ( FileInfo sh_f in sh_fi ) 
 					{ 
-						sh_aichechep = sh_f.Extension.ToString().Length;
+						sh_LungimeCheie = sh_f.Extension.ToString().Length;
 						// Extension sort key: the extension, including its dot, left-aligned in a
 						// 20-character field. Example: ".txt" + 16 spaces. A file without an
 						// extension gets 20 spaces. The name always starts at offset 20. An
 						// extension over 20 characters gives a negative Substring length, and the
 						// exception ends the listing with the marker.
-						sh_streinguladebine = sh_f.Extension.ToString()+sh_petiguta.Substring (1, 20- sh_aichechep);
-						sh_Listanioa.Add (sh_streinguladebine+sh_f.Name.ToString().Trim());
+						sh_CheieSortare = sh_f.Extension.ToString()+sh_Spatii.Substring (1, 20- sh_LungimeCheie);
+						sh_ListaLinii.Add (sh_CheieSortare+sh_f.Name.ToString().Trim());
 					}
 					}
 					catch 
 					{ 
-						sh_Listanioa.Add ("<><>"); 
+						sh_ListaLinii.Add ("<><>"); 
 					}
-					return sh_Listanioa;
+					return sh_ListaLinii;
 				}
 				
 				/// <summary>
@@ -733,30 +733,30 @@ namespace priletix
 				public static ArrayList sh_PreluareFileSortSize()
 				{
 					DirectoryInfo sh_diri         = new DirectoryInfo (sh_DirectorInit);
-					ArrayList     sh_Listanioa   = new ArrayList ();
+					ArrayList     sh_ListaLinii   = new ArrayList ();
 					try
 					{
 					FileInfo[] sh_fi       = sh_diri.GetFiles();
 					sh_diri.ToString ();
-					string sh_petiguta = "                                                                                                                                                                                                                                                                ";
-					int sh_aichechep;
-					string sh_streinguladebine;
+					string sh_Spatii = "                                                                                                                                                                                                                                                                ";
+					int sh_LungimeCheie;
+					string sh_CheieSortare;
 					foreach ( FileInfo sh_f in sh_fi ) 
 					{ 
-						sh_aichechep = sh_f.Length.ToString().Length;
+						sh_LungimeCheie = sh_f.Length.ToString().Length;
 						// Size sort key: the byte count right-aligned in a 20-character field.
 						// Example: 1234 becomes 16 spaces + "1234", so keys of any size line up
 						// digit by digit. A long has at most 19 digits, so the padding is always
 						// at least one space.
-						sh_streinguladebine = sh_petiguta.Substring (1, 20- sh_aichechep)+sh_f.Length.ToString();
-						sh_Listanioa.Add (sh_streinguladebine+sh_f.Name.ToString().Trim());
+						sh_CheieSortare = sh_Spatii.Substring (1, 20- sh_LungimeCheie)+sh_f.Length.ToString();
+						sh_ListaLinii.Add (sh_CheieSortare+sh_f.Name.ToString().Trim());
 					}
 					}
 					catch 
 					{ 
-						sh_Listanioa.Add ("<><>"); 
+						sh_ListaLinii.Add ("<><>"); 
 					}
-					return sh_Listanioa;
+					return sh_ListaLinii;
 				}
 				
 				/// <summary>
@@ -766,12 +766,12 @@ namespace priletix
 				public static ArrayList sh_PreluareFileSortData()
 				{
 					DirectoryInfo sh_diri         = new DirectoryInfo (sh_DirectorInit);
-					ArrayList     sh_Listanioa   = new ArrayList ();
+					ArrayList     sh_ListaLinii   = new ArrayList ();
 					try
 					{
 					FileInfo[] sh_fi       = sh_diri.GetFiles();
 					sh_diri.ToString ();
-					string sh_stringul1,sh_stringul2,sh_stringul3,sh_stringul4,sh_stringul5,sh_stringul6,sh_stringpetiguta;
+					string sh_stringul1,sh_stringul2,sh_stringul3,sh_stringul4,sh_stringul5,sh_stringul6,sh_CheieData;
 					foreach ( FileInfo sh_f in sh_fi ) 
 					{ 
 						sh_stringul1 = sh_f.CreationTime.Year.ToString ();
@@ -792,16 +792,16 @@ namespace priletix
 						if (sh_f.CreationTime.Second < 10) {sh_stringul6 = "0"+sh_f.CreationTime.Second.ToString ();}
 						else {sh_stringul6 = sh_f.CreationTime.Second.ToString ();}
 						
-						sh_stringpetiguta = sh_stringul1+sh_stringul2+sh_stringul3+sh_stringul4+sh_stringul5+sh_stringul6;
+						sh_CheieData = sh_stringul1+sh_stringul2+sh_stringul3+sh_stringul4+sh_stringul5+sh_stringul6;
 						
-						sh_Listanioa.Add (sh_stringpetiguta+sh_f.Name.ToString().Trim());
+						sh_ListaLinii.Add (sh_CheieData+sh_f.Name.ToString().Trim());
 					}
 					}
 					catch 
 					{ 
-						sh_Listanioa.Add ("<><>"); 
+						sh_ListaLinii.Add ("<><>"); 
 					}
-					return sh_Listanioa;
+					return sh_ListaLinii;
 				}
 				
 				/// <summary>
@@ -811,34 +811,34 @@ namespace priletix
 				public static ArrayList sh_PreluareFileComplet()
 				{
 					DirectoryInfo sh_diri         = new DirectoryInfo (sh_DirectorInit);
-					ArrayList     sh_Listanioa   = new ArrayList ();
+					ArrayList     sh_ListaLinii   = new ArrayList ();
 					try
 					{
 					FileInfo[] sh_fi       = sh_diri.GetFiles();
 					sh_diri.ToString ();
-					string sh_petiguta = "                                                                                                                                                                                                                                                                ";
-					int sh_int,sh_int2,sh_int3;
-					sh_int = 0; sh_int2 = 0; sh_int3 = 0;
+					string sh_Spatii = "                                                                                                                                                                                                                                                                ";
+					int sh_LatimeNume,sh_LatimeAtribute,sh_LatimeMarime;
+					sh_LatimeNume = 0; sh_LatimeAtribute = 0; sh_LatimeMarime = 0;
 					int sh_ln1,sh_ln2,sh_ln3;
 					foreach ( FileInfo sh_f in sh_fi ) 
 					{
 						sh_ln1 = sh_f.Name.ToString().Trim().Length;
-						if (sh_ln1 > sh_int )
+						if (sh_ln1 > sh_LatimeNume )
 						{
-							sh_int = sh_ln1;
+							sh_LatimeNume = sh_ln1;
 						}
 						sh_ln2 = sh_f.Attributes.ToString ().Length;
-						if (sh_ln2 > sh_int2 )
+						if (sh_ln2 > sh_LatimeAtribute )
 						{
-							sh_int2 = sh_ln2;
+							sh_LatimeAtribute = sh_ln2;
 						}
 						sh_ln3 = sh_f.Length.ToString ().Length;
-						if (sh_ln3 > sh_int3) sh_int3 = sh_ln3;
+						if (sh_ln3 > sh_LatimeMarime) sh_LatimeMarime = sh_ln3;
 					}
 					
-					sh_int = sh_int + 5;
-					sh_int2 = sh_int2 + 5;
-					sh_int3 = sh_int3 + 5;
+					sh_LatimeNume = sh_LatimeNume + 5;
+					sh_LatimeAtribute = sh_LatimeAtribute + 5;
+					sh_LatimeMarime = sh_LatimeMarime + 5;
 					
 					foreach ( FileInfo sh_f in sh_fi ) 
 					{ 
@@ -848,14 +848,14 @@ namespace priletix
 						// "12345" gets 5, and both end in the same column. The time itself is not
 						// padded, so the size column lines up only when every time prints at the
 						// same length.
-						sh_Listanioa.Add (sh_f.Name.ToString().Trim()+"+-+-+"+sh_petiguta.Substring (1, sh_int - sh_f.Name.ToString().Trim().Length) + sh_f.Attributes.ToString () + "+-+-+"+sh_petiguta.Substring(1, sh_int2-sh_f.Attributes.ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_petiguta.Substring (1, sh_int3 - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
+						sh_ListaLinii.Add (sh_f.Name.ToString().Trim()+"+-+-+"+sh_Spatii.Substring (1, sh_LatimeNume - sh_f.Name.ToString().Trim().Length) + sh_f.Attributes.ToString () + "+-+-+"+sh_Spatii.Substring(1, sh_LatimeAtribute-sh_f.Attributes.ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_Spatii.Substring (1, sh_LatimeMarime - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
 					}
 					}
 					catch 
 					{ 
-						sh_Listanioa.Add ("<><>"); 
+						sh_ListaLinii.Add ("<><>"); 
 					}
-					return sh_Listanioa;
+					return sh_ListaLinii;
 				}
 				
 				/// <summary>
@@ -866,48 +866,48 @@ namespace priletix
 				public static ArrayList sh_PreluareFileCompletSortExtens()
 				{
 					DirectoryInfo sh_diri         = new DirectoryInfo (sh_DirectorInit);
-					ArrayList     sh_Listanioa   = new ArrayList ();
+					ArrayList     sh_ListaLinii   = new ArrayList ();
 					try
 					{
 					FileInfo[] sh_fi       = sh_diri.GetFiles();
 					sh_diri.ToString ();
-					string sh_petiguta = "                                                                                                                                                                                                                                                                ";
-					int sh_int,sh_int2,sh_int3;
-					sh_int = 0; sh_int2 = 0; sh_int3 = 0;
+					string sh_Spatii = "                                                                                                                                                                                                                                                                ";
+					int sh_LatimeNume,sh_LatimeAtribute,sh_LatimeMarime;
+					sh_LatimeNume = 0; sh_LatimeAtribute = 0; sh_LatimeMarime = 0;
 					int sh_ln1,sh_ln2,sh_ln3;
 					foreach ( FileInfo sh_f in sh_fi ) 
 					{
 						sh_ln1 = sh_f.Name.ToString().Trim().Length;
-						if (sh_ln1 > sh_int )
+						if (sh_ln1 > sh_LatimeNume )
 						{
-							sh_int = sh_ln1;
+							sh_LatimeNume = sh_ln1;
 						}
 						sh_ln2 = sh_f.Attributes.ToString ().Length;
-						if (sh_ln2 > sh_int2 )
+						if (sh_ln2 > sh_LatimeAtribute )
 						{
-							sh_int2 = sh_ln2;
+							sh_LatimeAtribute = sh_ln2;
 						}
 						sh_ln3 = sh_f.Length.ToString ().Length;
-						if (sh_ln3 > sh_int3) sh_int3 = sh_ln3;
+						if (sh_ln3 > sh_LatimeMarime) sh_LatimeMarime = sh_ln3;
 					}
 					
-					sh_int = sh_int + 5;
-					sh_int2 = sh_int2 + 5;
-					sh_int3 = sh_int3 + 5;
-					int sh_aichechep;
-					string sh_streinguladebine;
+					sh_LatimeNume = sh_LatimeNume + 5;
+					sh_LatimeAtribute = sh_LatimeAtribute + 5;
+					sh_LatimeMarime = sh_LatimeMarime + 5;
+					int sh_LungimeCheie;
+					string sh_CheieSortare;
 					foreach ( FileInfo sh_f in sh_fi ) 
 					{ 
-						sh_aichechep = sh_f.Extension.ToString().Length;
-						sh_streinguladebine = sh_f.Extension.ToString()+sh_petiguta.Substring (1, 20- sh_aichechep);
-						sh_Listanioa.Add (sh_streinguladebine+sh_f.Name.ToString().Trim()+"+-+-+"+sh_petiguta.Substring (1, sh_int - sh_f.Name.ToString().Trim().Length) + sh_f.Attributes.ToString () + "+-+-+"+sh_petiguta.Substring(1, sh_int2-sh_f.Attributes.ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_petiguta.Substring (1, sh_int3 - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
+						sh_LungimeCheie = sh_f.Extension.ToString().Length;
+						sh_CheieSortare = sh_f.Extension.ToString()+sh_Spatii.Substring (1, 20- sh_LungimeCheie);
+						sh_ListaLinii.Add (sh_CheieSortare+sh_f.Name.ToString().Trim()+"+-+-+"+sh_Spatii.Substring (1, sh_LatimeNume - sh_f.Name.ToString().Trim().Length) + sh_f.Attributes.ToString () + "+-+-+"+sh_Spatii.Substring(1, sh_LatimeAtribute-sh_f.Attributes.ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_Spatii.Substring (1, sh_LatimeMarime - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
 					}
 					}
 					catch 
 					{ 
-						sh_Listanioa.Add ("<><>"); 
+						sh_ListaLinii.Add ("<><>"); 
 					}
-					return sh_Listanioa;
+					return sh_ListaLinii;
 				}
 				
 				/// <summary>
@@ -918,48 +918,48 @@ namespace priletix
 				public static ArrayList sh_PreluareFileCompletSortSize()
 				{
 					DirectoryInfo sh_diri         = new DirectoryInfo (sh_DirectorInit);
-					ArrayList     sh_Listanioa   = new ArrayList ();
+					ArrayList     sh_ListaLinii   = new ArrayList ();
 					try
 					{
 					FileInfo[] sh_fi       = sh_diri.GetFiles();
 					sh_diri.ToString ();
-					string sh_petiguta = "                                                                                                                                                                                                                                                                ";
-					int sh_int,sh_int2,sh_int3;
-					sh_int = 0; sh_int2 = 0; sh_int3 = 0;
+					string sh_Spatii = "                                                                                                                                                                                                                                                                ";
+					int sh_LatimeNume,sh_LatimeAtribute,sh_LatimeMarime;
+					sh_LatimeNume = 0; sh_LatimeAtribute = 0; sh_LatimeMarime = 0;
 					int sh_ln1,sh_ln2,sh_ln3;
 					foreach ( FileInfo sh_f in sh_fi ) 
 					{
 						sh_ln1 = sh_f.Name.ToString().Trim().Length;
-						if (sh_ln1 > sh_int )
+						if (sh_ln1 > sh_LatimeNume )
 						{
-							sh_int = sh_ln1;
+							sh_LatimeNume = sh_ln1;
 						}
 						sh_ln2 = sh_f.Attributes.ToString ().Length;
-						if (sh_ln2 > sh_int2 )
+						if (sh_ln2 > sh_LatimeAtribute )
 						{
-							sh_int2 = sh_ln2;
+							sh_LatimeAtribute = sh_ln2;
 						}
 						sh_ln3 = sh_f.Length.ToString ().Length;
-						if (sh_ln3 > sh_int3) sh_int3 = sh_ln3;
+						if (sh_ln3 > sh_LatimeMarime) sh_LatimeMarime = sh_ln3;
 					}
 					
-					sh_int = sh_int + 5;
-					sh_int2 = sh_int2 + 5;
-					sh_int3 = sh_int3 + 5;
-					int sh_aichechep;
-					string sh_streinguladebine;
+					sh_LatimeNume = sh_LatimeNume + 5;
+					sh_LatimeAtribute = sh_LatimeAtribute + 5;
+					sh_LatimeMarime = sh_LatimeMarime + 5;
+					int sh_LungimeCheie;
+					string sh_CheieSortare;
 					foreach ( FileInfo sh_f in sh_fi ) 
 					{ 
-						sh_aichechep = sh_f.Length.ToString().Length;
-						sh_streinguladebine = sh_petiguta.Substring (1, 20- sh_aichechep)+sh_f.Length.ToString();
-						sh_Listanioa.Add (sh_streinguladebine+sh_f.Name.ToString().Trim()+"+-+-+"+sh_petiguta.Substring (1, sh_int - sh_f.Name.ToString().Trim().Length) + sh_f.Attributes.ToString () + "+-+-+"+sh_petiguta.Substring(1, sh_int2-sh_f.Attributes.ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_petiguta.Substring (1, sh_int3 - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
+						sh_LungimeCheie = sh_f.Length.ToString().Length;
+						sh_CheieSortare = sh_Spatii.Substring (1, 20- sh_LungimeCheie)+sh_f.Length.ToString();
+						sh_ListaLinii.Add (sh_CheieSortare+sh_f.Name.ToString().Trim()+"+-+-+"+sh_Spatii.Substring (1, sh_LatimeNume - sh_f.Name.ToString().Trim().Length) + sh_f.Attributes.ToString () + "+-+-+"+sh_Spatii.Substring(1, sh_LatimeAtribute-sh_f.Attributes.ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_Spatii.Substring (1, sh_LatimeMarime - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
 					}
 					}
 					catch 
 					{ 
-						sh_Listanioa.Add ("<><>"); 
+						sh_ListaLinii.Add ("<><>"); 
 					}
-					return sh_Listanioa;
+					return sh_ListaLinii;
 				}
 				
 				/// <summary>
@@ -969,35 +969,35 @@ namespace priletix
 				public static ArrayList sh_PreluareFileCompletSortData()
 				{
 					DirectoryInfo sh_diri         = new DirectoryInfo (sh_DirectorInit);
-					ArrayList     sh_Listanioa   = new ArrayList ();
+					ArrayList     sh_ListaLinii   = new ArrayList ();
 					try
 					{
 					FileInfo[] sh_fi       = sh_diri.GetFiles();
 					sh_diri.ToString ();
-					string sh_petiguta = "                                                                                                                                                                                                                                                                ";
-					int sh_int,sh_int2,sh_int3;
-					sh_int = 0; sh_int2 = 0; sh_int3 = 0;
+					string sh_Spatii = "                                                                                                                                                                                                                                                                ";
+					int sh_LatimeNume,sh_LatimeAtribute,sh_LatimeMarime;
+					sh_LatimeNume = 0; sh_LatimeAtribute = 0; sh_LatimeMarime = 0;
 					int sh_ln1,sh_ln2,sh_ln3;
 					foreach ( FileInfo sh_f in sh_fi ) 
 					{
 						sh_ln1 = sh_f.Name.ToString().Trim().Length;
-						if (sh_ln1 > sh_int )
+						if (sh_ln1 > sh_LatimeNume )
 						{
-							sh_int = sh_ln1;
+							sh_LatimeNume = sh_ln1;
 						}
 						sh_ln2 = sh_f.Attributes.ToString ().Length;
-						if (sh_ln2 > sh_int2 )
+						if (sh_ln2 > sh_LatimeAtribute )
 						{
-							sh_int2 = sh_ln2;
+							sh_LatimeAtribute = sh_ln2;
 						}
 						sh_ln3 = sh_f.Length.ToString ().Length;
-						if (sh_ln3 > sh_int3) sh_int3 = sh_ln3;
+						if (sh_ln3 > sh_LatimeMarime) sh_LatimeMarime = sh_ln3;
 					}
 					
-					sh_int = sh_int + 5;
-					sh_int2 = sh_int2 + 5;
-					sh_int3 = sh_int3 + 5;
-					string sh_stringul1,sh_stringul2,sh_stringul3,sh_stringul4,sh_stringul5,sh_stringul6,sh_stringpetiguta;
+					sh_LatimeNume = sh_LatimeNume + 5;
+					sh_LatimeAtribute = sh_LatimeAtribute + 5;
+					sh_LatimeMarime = sh_LatimeMarime + 5;
+					string sh_stringul1,sh_stringul2,sh_stringul3,sh_stringul4,sh_stringul5,sh_stringul6,sh_CheieData;
 					foreach ( FileInfo sh_f in sh_fi ) 
 					{ 
 						sh_stringul1 = sh_f.CreationTime.Year.ToString ();
@@ -1018,16 +1018,16 @@ namespace priletix
 						if (sh_f.CreationTime.Second < 10) {sh_stringul6 = "0"+sh_f.CreationTime.Second.ToString ();}
 						else {sh_stringul6 = sh_f.CreationTime.Second.ToString ();}
 						
-						sh_stringpetiguta = sh_stringul1+sh_stringul2+sh_stringul3+sh_stringul4+sh_stringul5+sh_stringul6;
+						sh_CheieData = sh_stringul1+sh_stringul2+sh_stringul3+sh_stringul4+sh_stringul5+sh_stringul6;
 						
-						sh_Listanioa.Add (sh_stringpetiguta+sh_f.Name.ToString().Trim()+"+-+-+"+sh_petiguta.Substring (1, sh_int - sh_f.Name.ToString().Trim().Length) + sh_f.Attributes.ToString () + "+-+-+"+sh_petiguta.Substring(1, sh_int2-sh_f.Attributes.ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_petiguta.Substring (1, sh_int3 - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
+						sh_ListaLinii.Add (sh_CheieData+sh_f.Name.ToString().Trim()+"+-+-+"+sh_Spatii.Substring (1, sh_LatimeNume - sh_f.Name.ToString().Trim().Length) + sh_f.Attributes.ToString () + "+-+-+"+sh_Spatii.Substring(1, sh_LatimeAtribute-sh_f.Attributes.ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_Spatii.Substring (1, sh_LatimeMarime - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
 					}
 					}
 					catch 
 					{ 
-						sh_Listanioa.Add ("<><>"); 
+						sh_ListaLinii.Add ("<><>"); 
 					}
-					return sh_Listanioa;
+					return sh_ListaLinii;
 				}
 				
 				/// <summary>
@@ -1037,21 +1037,21 @@ namespace priletix
 				public static ArrayList sh_PreluareFileFullPath()
 				{
 					DirectoryInfo sh_diri         = new DirectoryInfo (sh_DirectorInit);
-					ArrayList     sh_Listanioa   = new ArrayList ();
+					ArrayList     sh_ListaLinii   = new ArrayList ();
 					try
 					{
 					FileInfo[] sh_fi       = sh_diri.GetFiles();
 					sh_diri.ToString ();
 					foreach ( FileInfo sh_f in sh_fi ) 
 					{ 
-						sh_Listanioa.Add (sh_f.FullName.ToString().Trim());
+						sh_ListaLinii.Add (sh_f.FullName.ToString().Trim());
 					}
 					}
 					catch 
 					{ 
-						sh_Listanioa.Add ("<><>"); 
+						sh_ListaLinii.Add ("<><>"); 
 					}
-					return sh_Listanioa;
+					return sh_ListaLinii;
 				}
 				
 				/// <summary>
@@ -1061,26 +1061,26 @@ namespace priletix
 				public static ArrayList sh_PreluareFileFullPathSortExtens()
 				{
 					DirectoryInfo sh_diri         = new DirectoryInfo (sh_DirectorInit);
-					ArrayList     sh_Listanioa   = new ArrayList ();
+					ArrayList     sh_ListaLinii   = new ArrayList ();
 					try
 					{
 					FileInfo[] sh_fi       = sh_diri.GetFiles();
 					sh_diri.ToString ();
-					string sh_petiguta = "                                                                                                                                                                                                                                                                ";
-					int sh_aichechep;
-					string sh_streinguladebine;
+					string sh_Spatii = "                                                                                                                                                                                                                                                                ";
+					int sh_LungimeCheie;
+					string sh_CheieSortare;
 					foreach ( FileInfo sh_f in sh_fi ) 
 					{ 
-						sh_aichechep = sh_f.Extension.ToString().Length;
-						sh_streinguladebine = sh_f.Extension.ToString()+sh_petiguta.Substring (1, 20- sh_aichechep);
-						sh_Listanioa.Add (sh_streinguladebine+sh_f.FullName.ToString().Trim());
+						sh_LungimeCheie = sh_f.Extension.ToString().Length;
+						sh_CheieSortare = sh_f.Extension.ToString()+sh_Spatii.Substring (1, 20- sh_LungimeCheie);
+						sh_ListaLinii.Add (sh_CheieSortare+sh_f.FullName.ToString().Trim());
 					}
 					}
 					catch 
 					{ 
-						sh_Listanioa.Add ("<><>"); 
+						sh_ListaLinii.Add ("<><>"); 
 					}
-					return sh_Listanioa;
+					return sh_ListaLinii;
 				}
 				
 				/// <summary>
@@ -1090,26 +1090,26 @@ namespace priletix
 				public static ArrayList sh_PreluareFileFullPathSortSize()
 				{
 					DirectoryInfo sh_diri         = new DirectoryInfo (sh_DirectorInit);
-					ArrayList     sh_Listanioa   = new ArrayList ();
+					ArrayList     sh_ListaLinii   = new ArrayList ();
 					try
 					{
 					FileInfo[] sh_fi       = sh_diri.GetFiles();
 					sh_diri.ToString ();
-					string sh_petiguta = "                                                                                                                                                                                                                                                                ";
-					int sh_aichechep;
-					string sh_streinguladebine;
+					string sh_Spatii = "                                                                                                                                                                                                                                                                ";
+					int sh_LungimeCheie;
+					string sh_CheieSortare;
 					foreach ( FileInfo sh_f in sh_fi ) 
 					{ 
-						sh_aichechep = sh_f.Length.ToString().Length;
-						sh_streinguladebine = sh_petiguta.Substring (1, 20- sh_aichechep)+sh_f.Length.ToString();
-						sh_Listanioa.Add (sh_streinguladebine+sh_f.FullName.ToString().Trim());
+						sh_LungimeCheie = sh_f.Length.ToString().Length;
+						sh_CheieSortare = sh_Spatii.Substring (1, 20- sh_LungimeCheie)+sh_f.Length.ToString();
+						sh_ListaLinii.Add (sh_CheieSortare+sh_f.FullName.ToString().Trim());
 					}
 					}
 					catch 
 					{ 
-						sh_Listanioa.Add ("<><>"); 
+						sh_ListaLinii.Add ("<><>"); 
 					}
-					return sh_Listanioa;
+					return sh_ListaLinii;
 				}
 				
 				/// <summary>
@@ -1119,12 +1119,12 @@ namespace priletix
 				public static ArrayList sh_PreluareFileFullPathSortData()
 				{
 					DirectoryInfo sh_diri         = new DirectoryInfo (sh_DirectorInit);
-					ArrayList     sh_Listanioa   = new ArrayList ();
+					ArrayList     sh_ListaLinii   = new ArrayList ();
 					try
 					{
 					FileInfo[] sh_fi       = sh_diri.GetFiles();
 					sh_diri.ToString ();
-					string sh_stringul1,sh_stringul2,sh_stringul3,sh_stringul4,sh_stringul5,sh_stringul6,sh_stringpetiguta;
+					string sh_stringul1,sh_stringul2,sh_stringul3,sh_stringul4,sh_stringul5,sh_stringul6,sh_CheieData;
 					foreach ( FileInfo sh_f in sh_fi ) 
 					{ 
 						sh_stringul1 = sh_f.CreationTime.Year.ToString ();
@@ -1145,16 +1145,16 @@ namespace priletix
 						if (sh_f.CreationTime.Second < 10) {sh_stringul6 = "0"+sh_f.CreationTime.Second.ToString ();}
 						else {sh_stringul6 = sh_f.CreationTime.Second.ToString ();}
 						
-						sh_stringpetiguta = sh_stringul1+sh_stringul2+sh_stringul3+sh_stringul4+sh_stringul5+sh_stringul6;
+						sh_CheieData = sh_stringul1+sh_stringul2+sh_stringul3+sh_stringul4+sh_stringul5+sh_stringul6;
 						
-						sh_Listanioa.Add (sh_stringpetiguta+sh_f.FullName.ToString().Trim());
+						sh_ListaLinii.Add (sh_CheieData+sh_f.FullName.ToString().Trim());
 					}
 					}
 					catch 
 					{ 
-						sh_Listanioa.Add ("<><>"); 
+						sh_ListaLinii.Add ("<><>"); 
 					}
-					return sh_Listanioa;
+					return sh_ListaLinii;
 				}
 				
 				/// <summary>
@@ -1165,47 +1165,47 @@ namespace priletix
 				public static ArrayList sh_PreluareFileFullPathComplet()
 				{
 					DirectoryInfo sh_diri         = new DirectoryInfo (sh_DirectorInit);
-					ArrayList     sh_Listanioa   = new ArrayList ();
+					ArrayList     sh_ListaLinii   = new ArrayList ();
 					try
 					{
 					FileInfo[] sh_fi       = sh_diri.GetFiles();
 					sh_diri.ToString ();
-					string sh_petiguta = "                                                                                                                                                                                                                                                                ";
-					int sh_int,sh_int2,sh_int3;
-					sh_int = 0; sh_int2 = 0; sh_int3 = 0;
+					string sh_Spatii = "                                                                                                                                                                                                                                                                ";
+					int sh_LatimeNume,sh_LatimeAtribute,sh_LatimeMarime;
+					sh_LatimeNume = 0; sh_LatimeAtribute = 0; sh_LatimeMarime = 0;
 					int sh_ln1,sh_ln2,sh_ln3;
 					foreach ( FileInfo sh_f in sh_fi ) 
 					{
 						sh_ln1 = sh_f.FullName.ToString().Trim().Length;
-						if (sh_ln1 > sh_int )
+						if (sh_ln1 > sh_LatimeNume )
 						{
-							sh_int = sh_ln1;
+							sh_LatimeNume = sh_ln1;
 						}
 						sh_ln2 = sh_f.Attributes.ToString ().Length;
-						if (sh_ln2 > sh_int2 )
+						if (sh_ln2 > sh_LatimeAtribute )
 						{
-							sh_int2 = sh_ln2;
+							sh_LatimeAtribute = sh_ln2;
 						}
 						sh_ln3 = sh_f.Length.ToString ().Length;
-						if (sh_ln3 > sh_int3) sh_int3 = sh_ln3;
+						if (sh_ln3 > sh_LatimeMarime) sh_LatimeMarime = sh_ln3;
 					}
 					
-					sh_int = sh_int + 5;
-					sh_int2 = sh_int2 + 5;
-					sh_int3 = sh_int3 + 5;
+					sh_LatimeNume = sh_LatimeNume + 5;
+					sh_LatimeAtribute = sh_LatimeAtribute + 5;
+					sh_LatimeMarime = sh_LatimeMarime + 5;
 					
 					foreach ( FileInfo sh_f in sh_fi ) 
 					{ 
 						// The size column is padded on the left so the digits end together, and "
 						// Bytes" follows them.
-						sh_Listanioa.Add (sh_f.FullName.ToString().Trim()+"+-+-+"+sh_petiguta.Substring (1, sh_int - sh_f.FullName.ToString().Trim().Length) + sh_f.Attributes.ToString () + "+-+-+"+sh_petiguta.Substring(1, sh_int2-sh_f.Attributes.ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_petiguta.Substring (1, sh_int3 - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
+						sh_ListaLinii.Add (sh_f.FullName.ToString().Trim()+"+-+-+"+sh_Spatii.Substring (1, sh_LatimeNume - sh_f.FullName.ToString().Trim().Length) + sh_f.Attributes.ToString () + "+-+-+"+sh_Spatii.Substring(1, sh_LatimeAtribute-sh_f.Attributes.ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_Spatii.Substring (1, sh_LatimeMarime - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
 					}
 					}
 					catch 
 					{ 
-						sh_Listanioa.Add ("<><>"); 
+						sh_ListaLinii.Add ("<><>"); 
 					}
-					return sh_Listanioa;
+					return sh_ListaLinii;
 				}
 				
 				/// <summary>
@@ -1215,50 +1215,50 @@ namespace priletix
 				public static ArrayList sh_PreluareFileFullPathCompletSortExtens()
 				{
 					DirectoryInfo sh_diri         = new DirectoryInfo (sh_DirectorInit);
-					ArrayList     sh_Listanioa   = new ArrayList ();
+					ArrayList     sh_ListaLinii   = new ArrayList ();
 					try
 					{
 					FileInfo[] sh_fi       = sh_diri.GetFiles();
 					sh_diri.ToString ();
-					string sh_petiguta = "                                                                                                                                                                                                                                                                ";
-					int sh_int,sh_int2,sh_int3;
-					sh_int = 0; sh_int2 = 0; sh_int3 = 0;
+					string sh_Spatii = "                                                                                                                                                                                                                                                                ";
+					int sh_LatimeNume,sh_LatimeAtribute,sh_LatimeMarime;
+					sh_LatimeNume = 0; sh_LatimeAtribute = 0; sh_LatimeMarime = 0;
 					int sh_ln1,sh_ln2,sh_ln3;
 					foreach ( FileInfo sh_f in sh_fi ) 
 					{
 						sh_ln1 = sh_f.FullName.ToString().Trim().Length;
-						if (sh_ln1 > sh_int )
+						if (sh_ln1 > sh_LatimeNume )
 						{
-							sh_int = sh_ln1;
+							sh_LatimeNume = sh_ln1;
 						}
 						sh_ln2 = sh_f.Attributes.ToString ().Length;
-						if (sh_ln2 > sh_int2 )
+						if (sh_ln2 > sh_LatimeAtribute )
 						{
-							sh_int2 = sh_ln2;
+							sh_LatimeAtribute = sh_ln2;
 						}
 						sh_ln3 = sh_f.Length.ToString ().Length;
-						if (sh_ln3 > sh_int3) sh_int3 = sh_ln3;
+						if (sh_ln3 > sh_LatimeMarime) sh_LatimeMarime = sh_ln3;
 					}
 					
-					sh_int = sh_int + 5;
-					sh_int2 = sh_int2 + 5;
-					sh_int3 = sh_int3 + 5;
-					int sh_aichechep;
-					string sh_streinguladebine;
+					sh_LatimeNume = sh_LatimeNume + 5;
+					sh_LatimeAtribute = sh_LatimeAtribute + 5;
+					sh_LatimeMarime = sh_LatimeMarime + 5;
+					int sh_LungimeCheie;
+					string sh_CheieSortare;
 					foreach ( FileInfo sh_f in sh_fi ) 
 					{ 
-						sh_aichechep = sh_f.Extension.ToString().Length;
-						sh_streinguladebine = sh_f.Extension.ToString()+sh_petiguta.Substring (1, 20- sh_aichechep);
+						sh_LungimeCheie = sh_f.Extension.ToString().Length;
+						sh_CheieSortare = sh_f.Extension.ToString()+sh_Spatii.Substring (1, 20- sh_LungimeCheie);
 						// The extension key and the name column are independent. The key is always
 						// 20 characters, even for files without an extension.
-						sh_Listanioa.Add (sh_streinguladebine+sh_f.FullName.ToString().Trim()+"+-+-+"+sh_petiguta.Substring (1, sh_int - sh_f.FullName.ToString().Trim().Length) + sh_f.Attributes.ToString () + "+-+-+"+sh_petiguta.Substring(1, sh_int2-sh_f.Attributes.ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_petiguta.Substring (1, sh_int3 - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
+						sh_ListaLinii.Add (sh_CheieSortare+sh_f.FullName.ToString().Trim()+"+-+-+"+sh_Spatii.Substring (1, sh_LatimeNume - sh_f.FullName.ToString().Trim().Length) + sh_f.Attributes.ToString () + "+-+-+"+sh_Spatii.Substring(1, sh_LatimeAtribute-sh_f.Attributes.ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_Spatii.Substring (1, sh_LatimeMarime - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
 					}
 					}
 					catch 
 					{ 
-						sh_Listanioa.Add ("<><>"); 
+						sh_ListaLinii.Add ("<><>"); 
 					}
-					return sh_Listanioa;
+					return sh_ListaLinii;
 				}
 				
 				/// <summary>
@@ -1268,50 +1268,50 @@ namespace priletix
 				public static ArrayList sh_PreluareFileFullPathCompletSortSize()
 				{
 					DirectoryInfo sh_diri         = new DirectoryInfo (sh_DirectorInit);
-					ArrayList     sh_Listanioa   = new ArrayList ();
+					ArrayList     sh_ListaLinii   = new ArrayList ();
 					try
 					{
 					FileInfo[] sh_fi       = sh_diri.GetFiles();
 					sh_diri.ToString ();
-					string sh_petiguta = "                                                                                                                                                                                                                                                                ";
-					int sh_int,sh_int2,sh_int3;
-					sh_int = 0; sh_int2 = 0; sh_int3 = 0;
+					string sh_Spatii = "                                                                                                                                                                                                                                                                ";
+					int sh_LatimeNume,sh_LatimeAtribute,sh_LatimeMarime;
+					sh_LatimeNume = 0; sh_LatimeAtribute = 0; sh_LatimeMarime = 0;
 					int sh_ln1,sh_ln2,sh_ln3;
 					foreach ( FileInfo sh_f in sh_fi ) 
 					{
 						sh_ln1 = sh_f.FullName.ToString().Trim().Length;
-						if (sh_ln1 > sh_int )
+						if (sh_ln1 > sh_LatimeNume )
 						{
-							sh_int = sh_ln1;
+							sh_LatimeNume = sh_ln1;
 						}
 						sh_ln2 = sh_f.Attributes.ToString ().Length;
-						if (sh_ln2 > sh_int2 )
+						if (sh_ln2 > sh_LatimeAtribute )
 						{
-							sh_int2 = sh_ln2;
+							sh_LatimeAtribute = sh_ln2;
 						}
 						sh_ln3 = sh_f.Length.ToString ().Length;
-						if (sh_ln3 > sh_int3) sh_int3 = sh_ln3;
+						if (sh_ln3 > sh_LatimeMarime) sh_LatimeMarime = sh_ln3;
 					}
 					
-					sh_int = sh_int + 5;
-					sh_int2 = sh_int2 + 5;
-					sh_int3 = sh_int3 + 5;
-					int sh_aichechep;
-					string sh_streinguladebine;
+					sh_LatimeNume = sh_LatimeNume + 5;
+					sh_LatimeAtribute = sh_LatimeAtribute + 5;
+					sh_LatimeMarime = sh_LatimeMarime + 5;
+					int sh_LungimeCheie;
+					string sh_CheieSortare;
 					foreach ( FileInfo sh_f in sh_fi ) 
 					{ 
-						sh_aichechep = sh_f.Length.ToString().Length;
-						sh_streinguladebine = sh_petiguta.Substring (1, 20- sh_aichechep)+sh_f.Length.ToString();
+						sh_LungimeCheie = sh_f.Length.ToString().Length;
+						sh_CheieSortare = sh_Spatii.Substring (1, 20- sh_LungimeCheie)+sh_f.Length.ToString();
 						// The size column sits at the end of the line with its own padding,
 						// separate from the 20-character size key in front.
-						sh_Listanioa.Add (sh_streinguladebine+sh_f.FullName.ToString().Trim()+"+-+-+"+sh_petiguta.Substring (1, sh_int - sh_f.FullName.ToString().Trim().Length) + sh_f.Attributes.ToString () + "+-+-+"+sh_petiguta.Substring(1, sh_int2-sh_f.Attributes.ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_petiguta.Substring (1, sh_int3 - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
+						sh_ListaLinii.Add (sh_CheieSortare+sh_f.FullName.ToString().Trim()+"+-+-+"+sh_Spatii.Substring (1, sh_LatimeNume - sh_f.FullName.ToString().Trim().Length) + sh_f.Attributes.ToString () + "+-+-+"+sh_Spatii.Substring(1, sh_LatimeAtribute-sh_f.Attributes.ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_Spatii.Substring (1, sh_LatimeMarime - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
 					}
 					}
 					catch 
 					{ 
-						sh_Listanioa.Add ("<><>"); 
+						sh_ListaLinii.Add ("<><>"); 
 					}
-					return sh_Listanioa;
+					return sh_ListaLinii;
 				}
 				
 				/// <summary>
@@ -1321,35 +1321,35 @@ namespace priletix
 				public static ArrayList sh_PreluareFileFullPathCompletSortData()
 				{
 					DirectoryInfo sh_diri         = new DirectoryInfo (sh_DirectorInit);
-					ArrayList     sh_Listanioa   = new ArrayList ();
+					ArrayList     sh_ListaLinii   = new ArrayList ();
 					try
 					{
 					FileInfo[] sh_fi       = sh_diri.GetFiles();
 					sh_diri.ToString ();
-					string sh_petiguta = "                                                                                                                                                                                                                                                                ";
-					int sh_int,sh_int2,sh_int3;
-					sh_int = 0; sh_int2 = 0; sh_int3 = 0;
+					string sh_Spatii = "                                                                                                                                                                                                                                                                ";
+					int sh_LatimeNume,sh_LatimeAtribute,sh_LatimeMarime;
+					sh_LatimeNume = 0; sh_LatimeAtribute = 0; sh_LatimeMarime = 0;
 					int sh_ln1,sh_ln2,sh_ln3;
 					foreach ( FileInfo sh_f in sh_fi ) 
 					{
 						sh_ln1 = sh_f.FullName.ToString().Trim().Length;
-						if (sh_ln1 > sh_int )
+						if (sh_ln1 > sh_LatimeNume )
 						{
-							sh_int = sh_ln1;
+							sh_LatimeNume = sh_ln1;
 						}
 						sh_ln2 = sh_f.Attributes.ToString ().Length;
-						if (sh_ln2 > sh_int2 )
+						if (sh_ln2 > sh_LatimeAtribute )
 						{
-							sh_int2 = sh_ln2;
+							sh_LatimeAtribute = sh_ln2;
 						}
 						sh_ln3 = sh_f.Length.ToString ().Length;
-						if (sh_ln3 > sh_int3) sh_int3 = sh_ln3;
+						if (sh_ln3 > sh_LatimeMarime) sh_LatimeMarime = sh_ln3;
 					}
 					
-					sh_int = sh_int + 5;
-					sh_int2 = sh_int2 + 5;
-					sh_int3 = sh_int3 + 5;
-					string sh_stringul1,sh_stringul2,sh_stringul3,sh_stringul4,sh_stringul5,sh_stringul6,sh_stringpetiguta;
+					sh_LatimeNume = sh_LatimeNume + 5;
+					sh_LatimeAtribute = sh_LatimeAtribute + 5;
+					sh_LatimeMarime = sh_LatimeMarime + 5;
+					string sh_stringul1,sh_stringul2,sh_stringul3,sh_stringul4,sh_stringul5,sh_stringul6,sh_CheieData;
 					foreach ( FileInfo sh_f in sh_fi ) 
 					{ 
 						sh_stringul1 = sh_f.CreationTime.Year.ToString ();
@@ -1370,18 +1370,18 @@ namespace priletix
 						if (sh_f.CreationTime.Second < 10) {sh_stringul6 = "0"+sh_f.CreationTime.Second.ToString ();}
 						else {sh_stringul6 = sh_f.CreationTime.Second.ToString ();}
 						
-						sh_stringpetiguta = sh_stringul1+sh_stringul2+sh_stringul3+sh_stringul4+sh_stringul5+sh_stringul6;
+						sh_CheieData = sh_stringul1+sh_stringul2+sh_stringul3+sh_stringul4+sh_stringul5+sh_stringul6;
 						
 						// The key is built per file inside the loop. Widths were fixed beforehand,
 						// so the key is not part of them.
-						sh_Listanioa.Add (sh_stringpetiguta+sh_f.FullName.ToString().Trim()+"+-+-+"+sh_petiguta.Substring (1, sh_int - sh_f.FullName.ToString().Trim().Length) + sh_f.Attributes.ToString () + "+-+-+"+sh_petiguta.Substring(1, sh_int2-sh_f.Attributes.ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_petiguta.Substring (1, sh_int3 - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
+						sh_ListaLinii.Add (sh_CheieData+sh_f.FullName.ToString().Trim()+"+-+-+"+sh_Spatii.Substring (1, sh_LatimeNume - sh_f.FullName.ToString().Trim().Length) + sh_f.Attributes.ToString () + "+-+-+"+sh_Spatii.Substring(1, sh_LatimeAtribute-sh_f.Attributes.ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_Spatii.Substring (1, sh_LatimeMarime - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
 					}
 					}
 					catch 
 					{ 
-						sh_Listanioa.Add ("<><>"); 
+						sh_ListaLinii.Add ("<><>"); 
 					}
-					return sh_Listanioa;
+					return sh_ListaLinii;
 				}
 				
 				/// <summary>
@@ -1398,7 +1398,7 @@ namespace priletix
 				public static ArrayList sh_PreluareFileExtens( )
 				{
 					DirectoryInfo sh_diri         = new DirectoryInfo (sh_DirectorInit);
-					ArrayList     sh_Listanioa   = new ArrayList ();
+					ArrayList     sh_ListaLinii   = new ArrayList ();
 					try
 					{
 					FileInfo[] sh_fi       = sh_diri.GetFiles();
@@ -1410,20 +1410,20 @@ namespace priletix
 							// Extension includes the dot, so "report.txt" becomes "report". A name
 							// without a dot has an empty Extension and takes the else branch
 							// unchanged.
-							sh_Listanioa.Add (Path.ChangeExtension(sh_f.Name.ToString(), null) );
+							sh_ListaLinii.Add (Path.ChangeExtension(sh_f.Name.ToString(), null) );
 						}
 						else
 						{
-							sh_Listanioa.Add (sh_f.Name.ToString().Trim() );
+							sh_ListaLinii.Add (sh_f.Name.ToString().Trim() );
 						}
 					}
 					}
 					catch 
 					{ 
 						// In this variant the marker carries the root path in front of it.
-						sh_Listanioa.Add (sh_diri.ToString().Trim()+"<><>"); 
+						sh_ListaLinii.Add (sh_diri.ToString().Trim()+"<><>"); 
 					}
-					return sh_Listanioa;
+					return sh_ListaLinii;
 				}
 				
 				/// <summary>
@@ -1434,35 +1434,35 @@ namespace priletix
 				public static ArrayList sh_PreluareFileExtensSortExtens( )
 				{
 					DirectoryInfo sh_diri         = new DirectoryInfo (sh_DirectorInit);
-					ArrayList     sh_Listanioa   = new ArrayList ();
+					ArrayList     sh_ListaLinii   = new ArrayList ();
 					try
 					{
 					FileInfo[] sh_fi       = sh_diri.GetFiles();
 					sh_diri.ToString ();
-					string sh_petiguta = "                                                                                                                                                                                                                                                                ";
-					int sh_aichechep;
-					string sh_streinguladebine;
+					string sh_Spatii = "                                                                                                                                                                                                                                                                ";
+					int sh_LungimeCheie;
+					string sh_CheieSortare;
 					foreach ( FileInfo sh_f in sh_fi ) 
 					{ 
-						sh_aichechep = sh_f.Extension.ToString().Length;
-						sh_streinguladebine = sh_f.Extension.ToString()+sh_petiguta.Substring (1, 20- sh_aichechep);						
+						sh_LungimeCheie = sh_f.Extension.ToString().Length;
+						sh_CheieSortare = sh_f.Extension.ToString()+sh_Spatii.Substring (1, 20- sh_LungimeCheie);						
 						if (sh_f.Extension.ToString () != "")
 						{
 							// The extension stays visible only in the key. The name after it has
 							// the extension removed.
-							sh_Listanioa.Add (sh_streinguladebine + Path.ChangeExtension(sh_f.Name.ToString(), null) );
+							sh_ListaLinii.Add (sh_CheieSortare + Path.ChangeExtension(sh_f.Name.ToString(), null) );
 						}
 						else
 						{
-							sh_Listanioa.Add (sh_streinguladebine + sh_f.Name.ToString().Trim() );
+							sh_ListaLinii.Add (sh_CheieSortare + sh_f.Name.ToString().Trim() );
 						}
 					}
 					}
 					catch 
 					{ 
-						sh_Listanioa.Add ("<><>"); 
+						sh_ListaLinii.Add ("<><>"); 
 					}
-					return sh_Listanioa;
+					return sh_ListaLinii;
 				}
 				
 				/// <summary>
@@ -1472,35 +1472,35 @@ namespace priletix
 				public static ArrayList sh_PreluareFileExtensSortSize( )
 				{
 					DirectoryInfo sh_diri         = new DirectoryInfo (sh_DirectorInit);
-					ArrayList     sh_Listanioa   = new ArrayList ();
+					ArrayList     sh_ListaLinii   = new ArrayList ();
 					try
 					{
 					FileInfo[] sh_fi       = sh_diri.GetFiles();
 					sh_diri.ToString ();
-					string sh_petiguta = "                                                                                                                                                                                                                                                                ";
-					int sh_aichechep;
-					string sh_streinguladebine;
+					string sh_Spatii = "                                                                                                                                                                                                                                                                ";
+					int sh_LungimeCheie;
+					string sh_CheieSortare;
 					foreach ( FileInfo sh_f in sh_fi ) 
 					{ 
-						sh_aichechep = sh_f.Length.ToString().Length;
-						sh_streinguladebine = sh_petiguta.Substring(1, 20-sh_aichechep)+sh_f.Length.ToString();			
+						sh_LungimeCheie = sh_f.Length.ToString().Length;
+						sh_CheieSortare = sh_Spatii.Substring(1, 20-sh_LungimeCheie)+sh_f.Length.ToString();			
 						if (sh_f.Extension.ToString () != "")
 						{
 							// The size key stays 20 characters whether or not the name had an
 							// extension.
-							sh_Listanioa.Add (sh_streinguladebine + Path.ChangeExtension(sh_f.Name.ToString(), null) );
+							sh_ListaLinii.Add (sh_CheieSortare + Path.ChangeExtension(sh_f.Name.ToString(), null) );
 						}
 						else
 						{
-							sh_Listanioa.Add (sh_streinguladebine + sh_f.Name.ToString().Trim() );
+							sh_ListaLinii.Add (sh_CheieSortare + sh_f.Name.ToString().Trim() );
 						}
 					}
 					}
 					catch 
 					{ 
-						sh_Listanioa.Add ("<><>"); 
+						sh_ListaLinii.Add ("<><>"); 
 					}
-					return sh_Listanioa;
+					return sh_ListaLinii;
 				}
 				
 				/// <summary>
@@ -1510,12 +1510,12 @@ namespace priletix
 				public static ArrayList sh_PreluareFileExtensSortData( )
 				{
 					DirectoryInfo sh_diri         = new DirectoryInfo (sh_DirectorInit);
-					ArrayList     sh_Listanioa   = new ArrayList ();
+					ArrayList     sh_ListaLinii   = new ArrayList ();
 					try
 					{
 					FileInfo[] sh_fi       = sh_diri.GetFiles();
 					sh_diri.ToString ();
-					string sh_stringul1,sh_stringul2,sh_stringul3,sh_stringul4,sh_stringul5,sh_stringul6,sh_stringpetiguta;
+					string sh_stringul1,sh_stringul2,sh_stringul3,sh_stringul4,sh_stringul5,sh_stringul6,sh_CheieData;
 					foreach ( FileInfo sh_f in sh_fi ) 
 					{ 
 						sh_stringul1 = sh_f.CreationTime.Year.ToString ();
@@ -1536,24 +1536,24 @@ namespace priletix
 						if (sh_f.CreationTime.Second < 10) {sh_stringul6 = "0"+sh_f.CreationTime.Second.ToString ();}
 						else {sh_stringul6 = sh_f.CreationTime.Second.ToString ();}
 						
-						sh_stringpetiguta = sh_stringul1+sh_stringul2+sh_stringul3+sh_stringul4+sh_stringul5+sh_stringul6;
+						sh_CheieData = sh_stringul1+sh_stringul2+sh_stringul3+sh_stringul4+sh_stringul5+sh_stringul6;
 						
 						if (sh_f.Extension.ToString () != "")
 						{
 							// The date key is followed by the name without its extension.
-							sh_Listanioa.Add ( sh_stringpetiguta + Path.ChangeExtension(sh_f.Name.ToString(), null) );
+							sh_ListaLinii.Add ( sh_CheieData + Path.ChangeExtension(sh_f.Name.ToString(), null) );
 						}
 						else
 						{
-							sh_Listanioa.Add ( sh_stringpetiguta + sh_f.Name.ToString().Trim() );
+							sh_ListaLinii.Add ( sh_CheieData + sh_f.Name.ToString().Trim() );
 						}
 					}
 					}
 					catch 
 					{ 
-						sh_Listanioa.Add ("<><>"); 
+						sh_ListaLinii.Add ("<><>"); 
 					}
-					return sh_Listanioa;
+					return sh_ListaLinii;
 				}
 				
 				/// <summary>
@@ -1564,40 +1564,40 @@ namespace priletix
 				public static ArrayList sh_PreluareFileExtensComplet( )
 				{
 					DirectoryInfo sh_diri         = new DirectoryInfo (sh_DirectorInit);
-					ArrayList     sh_Listanioa   = new ArrayList ();
+					ArrayList     sh_ListaLinii   = new ArrayList ();
 					try
 					{
 					FileInfo[] sh_fi       = sh_diri.GetFiles();
 					sh_diri.ToString ();
-					string sh_petiguta = "                                                                                                                                                                                                                                                                ";
-					int sh_int,sh_int2,sh_int3;
-					sh_int = 0; sh_int2 = 0; sh_int3 = 0;
+					string sh_Spatii = "                                                                                                                                                                                                                                                                ";
+					int sh_LatimeNume,sh_LatimeAtribute,sh_LatimeMarime;
+					sh_LatimeNume = 0; sh_LatimeAtribute = 0; sh_LatimeMarime = 0;
 					int sh_ln1,sh_ln2,sh_ln3;
 					foreach ( FileInfo sh_f in sh_fi ) 
 					{
 						sh_ln1 = sh_f.Name.ToString().Trim().Length;
-						if (sh_ln1 > sh_int )
+						if (sh_ln1 > sh_LatimeNume )
 						{
-							sh_int = sh_ln1;
+							sh_LatimeNume = sh_ln1;
 						}
 						// Trimming changes nothing for enum text, so these widths match the
 						// lengths used when padding.
 						sh_ln2 = sh_f.Attributes.ToString ().Trim().Length;
-						if (sh_ln2 > sh_int2 )
+						if (sh_ln2 > sh_LatimeAtribute )
 						{
-							sh_int2 = sh_ln2;
+							sh_LatimeAtribute = sh_ln2;
 						}
 						// Size digits are measured the same way in both passes, so the
 						// right-aligned column ends at widest size plus 5.
 						sh_ln3 = sh_f.Length.ToString ().Trim().Length;
-						if (sh_ln3 > sh_int3) sh_int3 = sh_ln3;
+						if (sh_ln3 > sh_LatimeMarime) sh_LatimeMarime = sh_ln3;
 					}
 					
 					// Here the name column is the widest name plus 2, not plus 5 as in the other
 					// detailed listings.
-					sh_int = sh_int + 2;
-					sh_int2 = sh_int2 + 5;
-					sh_int3 = sh_int3 + 5;
+					sh_LatimeNume = sh_LatimeNume + 2;
+					sh_LatimeAtribute = sh_LatimeAtribute + 5;
+					sh_LatimeMarime = sh_LatimeMarime + 5;
 					
 					foreach ( FileInfo sh_f in sh_fi ) 
 					{ 
@@ -1607,19 +1607,19 @@ namespace priletix
 								// shown name keeps its full length and the padding computed from
 								// full names still lines up. Example: "report.txt" shows as
 								// "report" followed by 4 spaces.
-								sh_Listanioa.Add (Path.ChangeExtension(sh_f.Name.ToString().Trim(), null)+sh_petiguta.Substring (1, sh_f.Extension.ToString().Length)+"+-+-+"+sh_petiguta.Substring (1, sh_int - sh_f.Name.ToString().Trim().Length) + sh_f.Attributes.ToString ().Trim () + "+-+-+"+sh_petiguta.Substring(1, sh_int2-sh_f.Attributes.ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_petiguta.Substring (1, sh_int3 - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
+								sh_ListaLinii.Add (Path.ChangeExtension(sh_f.Name.ToString().Trim(), null)+sh_Spatii.Substring (1, sh_f.Extension.ToString().Length)+"+-+-+"+sh_Spatii.Substring (1, sh_LatimeNume - sh_f.Name.ToString().Trim().Length) + sh_f.Attributes.ToString ().Trim () + "+-+-+"+sh_Spatii.Substring(1, sh_LatimeAtribute-sh_f.Attributes.ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_Spatii.Substring (1, sh_LatimeMarime - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
 							}
 							else
 							{
-								sh_Listanioa.Add (sh_f.Name.ToString().Trim()+"+-+-+"+sh_petiguta.Substring (1, sh_int - sh_f.Name.ToString().Trim().Length) + sh_f.Attributes.ToString ().Trim () + "+-+-+"+sh_petiguta.Substring(1, sh_int2-sh_f.Attributes.ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_petiguta.Substring (1, sh_int3 - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
+								sh_ListaLinii.Add (sh_f.Name.ToString().Trim()+"+-+-+"+sh_Spatii.Substring (1, sh_LatimeNume - sh_f.Name.ToString().Trim().Length) + sh_f.Attributes.ToString ().Trim () + "+-+-+"+sh_Spatii.Substring(1, sh_LatimeAtribute-sh_f.Attributes.ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_Spatii.Substring (1, sh_LatimeMarime - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
 							}
 					}
 					}
 					catch 
 					{ 
-						sh_Listanioa.Add ("<><>"); 
+						sh_ListaLinii.Add ("<><>"); 
 					}
-					return sh_Listanioa;
+					return sh_ListaLinii;
 				}
 				
 				/// <summary>
@@ -1629,55 +1629,55 @@ namespace priletix
 				public static ArrayList sh_PreluareFileExtensCompletSortExtens( )
 				{
 					DirectoryInfo sh_diri         = new DirectoryInfo (sh_DirectorInit);
-					ArrayList     sh_Listanioa   = new ArrayList ();
+					ArrayList     sh_ListaLinii   = new ArrayList ();
 					try
 					{
 					FileInfo[] sh_fi       = sh_diri.GetFiles();
 					sh_diri.ToString ();
-					string sh_petiguta = "                                                                                                                                                                                                                                                                ";
-					int sh_int,sh_int2,sh_int3;
-					sh_int = 0; sh_int2 = 0; sh_int3 = 0;
+					string sh_Spatii = "                                                                                                                                                                                                                                                                ";
+					int sh_LatimeNume,sh_LatimeAtribute,sh_LatimeMarime;
+					sh_LatimeNume = 0; sh_LatimeAtribute = 0; sh_LatimeMarime = 0;
 					int sh_ln1,sh_ln2,sh_ln3;
 					foreach ( FileInfo sh_f in sh_fi ) 
 					{
 						sh_ln1 = sh_f.Name.ToString().Trim().Length;
-						if (sh_ln1 > sh_int )
+						if (sh_ln1 > sh_LatimeNume )
 						{
-							sh_int = sh_ln1;
+							sh_LatimeNume = sh_ln1;
 						}
 						sh_ln2 = sh_f.Attributes.ToString ().Trim().Length;
-						if (sh_ln2 > sh_int2 )
+						if (sh_ln2 > sh_LatimeAtribute )
 						{
-							sh_int2 = sh_ln2;
+							sh_LatimeAtribute = sh_ln2;
 						}
 						sh_ln3 = sh_f.Length.ToString ().Trim().Length;
-						if (sh_ln3 > sh_int3) sh_int3 = sh_ln3;
+						if (sh_ln3 > sh_LatimeMarime) sh_LatimeMarime = sh_ln3;
 					}
 					
-					sh_int = sh_int + 2;
-					sh_int2 = sh_int2 + 5;
-					sh_int3 = sh_int3 + 5;
-					int sh_aichechep;
-					string sh_streinguladebine;
+					sh_LatimeNume = sh_LatimeNume + 2;
+					sh_LatimeAtribute = sh_LatimeAtribute + 5;
+					sh_LatimeMarime = sh_LatimeMarime + 5;
+					int sh_LungimeCheie;
+					string sh_CheieSortare;
 					foreach ( FileInfo sh_f in sh_fi ) 
 					{ 
-						sh_aichechep = sh_f.Extension.ToString().Length;
-						sh_streinguladebine = sh_f.Extension.ToString()+sh_petiguta.Substring (1, 20- sh_aichechep);
+						sh_LungimeCheie = sh_f.Extension.ToString().Length;
+						sh_CheieSortare = sh_f.Extension.ToString()+sh_Spatii.Substring (1, 20- sh_LungimeCheie);
 							if (sh_f.Extension.ToString () != "")
 							{
 								// The extension shows in the key and is blanked in the name
 								// column, so the column width stays that of the full name.
-								sh_Listanioa.Add (sh_streinguladebine + Path.ChangeExtension(sh_f.Name.ToString().Trim(), null)+sh_petiguta.Substring (1, sh_f.Extension.ToString().Length)+"+-+-+"+sh_petiguta.Substring (1, sh_int - sh_f.Name.ToString().Trim().Length) + sh_f.Attributes.ToString ().Trim () + "+-+-+"+sh_petiguta.Substring(1, sh_int2-sh_f.Attributes.ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_petiguta.Substring (1, sh_int3 - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
+								sh_ListaLinii.Add (sh_CheieSortare + Path.ChangeExtension(sh_f.Name.ToString().Trim(), null)+sh_Spatii.Substring (1, sh_f.Extension.ToString().Length)+"+-+-+"+sh_Spatii.Substring (1, sh_LatimeNume - sh_f.Name.ToString().Trim().Length) + sh_f.Attributes.ToString ().Trim () + "+-+-+"+sh_Spatii.Substring(1, sh_LatimeAtribute-sh_f.Attributes.ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_Spatii.Substring (1, sh_LatimeMarime - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
 							}else{
-								sh_Listanioa.Add (sh_streinguladebine + sh_f.Name.ToString().Trim()+"+-+-+"+sh_petiguta.Substring (1, sh_int - sh_f.Name.ToString().Trim().Length) + sh_f.Attributes.ToString ().Trim () + "+-+-+"+sh_petiguta.Substring(1, sh_int2-sh_f.Attributes.ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_petiguta.Substring (1, sh_int3 - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
+								sh_ListaLinii.Add (sh_CheieSortare + sh_f.Name.ToString().Trim()+"+-+-+"+sh_Spatii.Substring (1, sh_LatimeNume - sh_f.Name.ToString().Trim().Length) + sh_f.Attributes.ToString ().Trim () + "+-+-+"+sh_Spatii.Substring(1, sh_LatimeAtribute-sh_f.Attributes.ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_Spatii.Substring (1, sh_LatimeMarime - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
 							}
 					}
 					}
 					catch 
 					{ 
-						sh_Listanioa.Add ("<><>"); 
+						sh_ListaLinii.Add ("<><>"); 
 					}
-					return sh_Listanioa;
+					return sh_ListaLinii;
 				}
 				
 				/// <summary>
@@ -1687,55 +1687,55 @@ namespace priletix
 				public static ArrayList sh_PreluareFileExtensCompletSortSize( )
 				{
 					DirectoryInfo sh_diri         = new DirectoryInfo (sh_DirectorInit);
-					ArrayList     sh_Listanioa   = new ArrayList ();
+					ArrayList     sh_ListaLinii   = new ArrayList ();
 					try
 					{
 					FileInfo[] sh_fi       = sh_diri.GetFiles();
 					sh_diri.ToString ();
-					string sh_petiguta = "                                                                                                                                                                                                                                                                ";
-					int sh_int,sh_int2,sh_int3;
-					sh_int = 0; sh_int2 = 0; sh_int3 = 0;
+					string sh_Spatii = "                                                                                                                                                                                                                                                                ";
+					int sh_LatimeNume,sh_LatimeAtribute,sh_LatimeMarime;
+					sh_LatimeNume = 0; sh_LatimeAtribute = 0; sh_LatimeMarime = 0;
 					int sh_ln1,sh_ln2,sh_ln3;
 					foreach ( FileInfo sh_f in sh_fi ) 
 					{
 						sh_ln1 = sh_f.Name.ToString().Trim().Length;
-						if (sh_ln1 > sh_int )
+						if (sh_ln1 > sh_LatimeNume )
 						{
-							sh_int = sh_ln1;
+							sh_LatimeNume = sh_ln1;
 						}
 						sh_ln2 = sh_f.Attributes.ToString ().Trim().Length;
-						if (sh_ln2 > sh_int2 )
+						if (sh_ln2 > sh_LatimeAtribute )
 						{
-							sh_int2 = sh_ln2;
+							sh_LatimeAtribute = sh_ln2;
 						}
 						sh_ln3 = sh_f.Length.ToString ().Trim().Length;
-						if (sh_ln3 > sh_int3) sh_int3 = sh_ln3;
+						if (sh_ln3 > sh_LatimeMarime) sh_LatimeMarime = sh_ln3;
 					}
 					
-					sh_int = sh_int + 2;
-					sh_int2 = sh_int2 + 5;
-					sh_int3 = sh_int3 + 5;
-					int sh_aichechep;
-					string sh_streinguladebine;
+					sh_LatimeNume = sh_LatimeNume + 2;
+					sh_LatimeAtribute = sh_LatimeAtribute + 5;
+					sh_LatimeMarime = sh_LatimeMarime + 5;
+					int sh_LungimeCheie;
+					string sh_CheieSortare;
 					foreach ( FileInfo sh_f in sh_fi ) 
 					{ 
-						sh_aichechep = sh_f.Length.ToString().Length;
-						sh_streinguladebine = sh_petiguta.Substring (1, 20- sh_aichechep)+sh_f.Length.ToString();
+						sh_LungimeCheie = sh_f.Length.ToString().Length;
+						sh_CheieSortare = sh_Spatii.Substring (1, 20- sh_LungimeCheie)+sh_f.Length.ToString();
 							if (sh_f.Extension.ToString () != "")
 							{
 								// Size key, then the name with its extension blanked, then the
 								// padded columns.
-								sh_Listanioa.Add (sh_streinguladebine + Path.ChangeExtension(sh_f.Name.ToString().Trim(), null)+sh_petiguta.Substring (1, sh_f.Extension.ToString().Length)+"+-+-+"+sh_petiguta.Substring (1, sh_int - sh_f.Name.ToString().Trim().Length) + sh_f.Attributes.ToString ().Trim () + "+-+-+"+sh_petiguta.Substring(1, sh_int2-sh_f.Attributes.ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_petiguta.Substring (1, sh_int3 - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
+								sh_ListaLinii.Add (sh_CheieSortare + Path.ChangeExtension(sh_f.Name.ToString().Trim(), null)+sh_Spatii.Substring (1, sh_f.Extension.ToString().Length)+"+-+-+"+sh_Spatii.Substring (1, sh_LatimeNume - sh_f.Name.ToString().Trim().Length) + sh_f.Attributes.ToString ().Trim () + "+-+-+"+sh_Spatii.Substring(1, sh_LatimeAtribute-sh_f.Attributes.ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_Spatii.Substring (1, sh_LatimeMarime - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
 							}else{
-								sh_Listanioa.Add (sh_streinguladebine + sh_f.Name.ToString().Trim()+"+-+-+"+sh_petiguta.Substring (1, sh_int - sh_f.Name.ToString().Trim().Length) + sh_f.Attributes.ToString ().Trim () + "+-+-+"+sh_petiguta.Substring(1, sh_int2-sh_f.Attributes.ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_petiguta.Substring (1, sh_int3 - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
+								sh_ListaLinii.Add (sh_CheieSortare + sh_f.Name.ToString().Trim()+"+-+-+"+sh_Spatii.Substring (1, sh_LatimeNume - sh_f.Name.ToString().Trim().Length) + sh_f.Attributes.ToString ().Trim () + "+-+-+"+sh_Spatii.Substring(1, sh_LatimeAtribute-sh_f.Attributes.ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_Spatii.Substring (1, sh_LatimeMarime - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
 							}
 					}
 					}
 					catch 
 					{ 
-						sh_Listanioa.Add ("<><>"); 
+						sh_ListaLinii.Add ("<><>"); 
 					}
-					return sh_Listanioa;
+					return sh_ListaLinii;
 				}
 				
 				/// <summary>
@@ -1745,35 +1745,35 @@ namespace priletix
 				public static ArrayList sh_PreluareFileExtensCompletSortData( )
 				{
 					DirectoryInfo sh_diri         = new DirectoryInfo (sh_DirectorInit);
-					ArrayList     sh_Listanioa   = new ArrayList ();
+					ArrayList     sh_ListaLinii   = new ArrayList ();
 					try
 					{
 					FileInfo[] sh_fi       = sh_diri.GetFiles();
 					sh_diri.ToString ();
-					string sh_petiguta = "                                                                                                                                                                                                                                                                ";
-					int sh_int,sh_int2,sh_int3;
-					sh_int = 0; sh_int2 = 0; sh_int3 = 0;
+					string sh_Spatii = "                                                                                                                                                                                                                                                                ";
+					int sh_LatimeNume,sh_LatimeAtribute,sh_LatimeMarime;
+					sh_LatimeNume = 0; sh_LatimeAtribute = 0; sh_LatimeMarime = 0;
 					int sh_ln1,sh_ln2,sh_ln3;
 					foreach ( FileInfo sh_f in sh_fi ) 
 					{
 						sh_ln1 = sh_f.Name.ToString().Trim().Length;
-						if (sh_ln1 > sh_int )
+						if (sh_ln1 > sh_LatimeNume )
 						{
-							sh_int = sh_ln1;
+							sh_LatimeNume = sh_ln1;
 						}
 						sh_ln2 = sh_f.Attributes.ToString ().Trim().Length;
-						if (sh_ln2 > sh_int2 )
+						if (sh_ln2 > sh_LatimeAtribute )
 						{
-							sh_int2 = sh_ln2;
+							sh_LatimeAtribute = sh_ln2;
 						}
 						sh_ln3 = sh_f.Length.ToString ().Trim().Length;
-						if (sh_ln3 > sh_int3) sh_int3 = sh_ln3;
+						if (sh_ln3 > sh_LatimeMarime) sh_LatimeMarime = sh_ln3;
 					}
 					
-					sh_int = sh_int + 2;
-					sh_int2 = sh_int2 + 5;
-					sh_int3 = sh_int3 + 5;
-					string sh_stringul1,sh_stringul2,sh_stringul3,sh_stringul4,sh_stringul5,sh_stringul6,sh_stringpetiguta;
+					sh_LatimeNume = sh_LatimeNume + 2;
+					sh_LatimeAtribute = sh_LatimeAtribute + 5;
+					sh_LatimeMarime = sh_LatimeMarime + 5;
+					string sh_stringul1,sh_stringul2,sh_stringul3,sh_stringul4,sh_stringul5,sh_stringul6,sh_CheieData;
 					foreach ( FileInfo sh_f in sh_fi ) 
 					{ 
 						sh_stringul1 = sh_f.CreationTime.Year.ToString ();
@@ -1794,23 +1794,23 @@ namespace priletix
 						if (sh_f.CreationTime.Second < 10) {sh_stringul6 = "0"+sh_f.CreationTime.Second.ToString ();}
 						else {sh_stringul6 = sh_f.CreationTime.Second.ToString ();}
 						
-						sh_stringpetiguta = sh_stringul1+sh_stringul2+sh_stringul3+sh_stringul4+sh_stringul5+sh_stringul6;
+						sh_CheieData = sh_stringul1+sh_stringul2+sh_stringul3+sh_stringul4+sh_stringul5+sh_stringul6;
 						
 							if (sh_f.Extension.ToString () != "")
 							{
 								// Date key, then the name with its extension blanked, then the
 								// padded columns.
-								sh_Listanioa.Add (sh_stringpetiguta + Path.ChangeExtension(sh_f.Name.ToString().Trim(), null)+sh_petiguta.Substring (1, sh_f.Extension.ToString().Length)+"+-+-+"+sh_petiguta.Substring (1, sh_int - sh_f.Name.ToString().Trim().Length) + sh_f.Attributes.ToString ().Trim () + "+-+-+"+sh_petiguta.Substring(1, sh_int2-sh_f.Attributes.ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_petiguta.Substring (1, sh_int3 - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
+								sh_ListaLinii.Add (sh_CheieData + Path.ChangeExtension(sh_f.Name.ToString().Trim(), null)+sh_Spatii.Substring (1, sh_f.Extension.ToString().Length)+"+-+-+"+sh_Spatii.Substring (1, sh_LatimeNume - sh_f.Name.ToString().Trim().Length) + sh_f.Attributes.ToString ().Trim () + "+-+-+"+sh_Spatii.Substring(1, sh_LatimeAtribute-sh_f.Attributes.ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_Spatii.Substring (1, sh_LatimeMarime - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
 							}else{
-								sh_Listanioa.Add (sh_stringpetiguta + sh_f.Name.ToString().Trim()+"+-+-+"+sh_petiguta.Substring (1, sh_int - sh_f.Name.ToString().Trim().Length) + sh_f.Attributes.ToString ().Trim () + "+-+-+"+sh_petiguta.Substring(1, sh_int2-sh_f.Attributes.ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_petiguta.Substring (1, sh_int3 - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
+								sh_ListaLinii.Add (sh_CheieData + sh_f.Name.ToString().Trim()+"+-+-+"+sh_Spatii.Substring (1, sh_LatimeNume - sh_f.Name.ToString().Trim().Length) + sh_f.Attributes.ToString ().Trim () + "+-+-+"+sh_Spatii.Substring(1, sh_LatimeAtribute-sh_f.Attributes.ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_Spatii.Substring (1, sh_LatimeMarime - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
 							}
 					}
 					}
 					catch 
 					{ 
-						sh_Listanioa.Add ("<><>"); 
+						sh_ListaLinii.Add ("<><>"); 
 					}
-					return sh_Listanioa;
+					return sh_ListaLinii;
 				}
 				
 				/// <summary>
@@ -1820,7 +1820,7 @@ namespace priletix
 				public static ArrayList sh_PreluareFileExtensFullPath( )
 				{
 					DirectoryInfo sh_diri         = new DirectoryInfo (sh_DirectorInit);
-					ArrayList     sh_Listanioa   = new ArrayList ();
+					ArrayList     sh_ListaLinii   = new ArrayList ();
 					try
 					{
 					FileInfo[] sh_fi       = sh_diri.GetFiles();
@@ -1831,19 +1831,19 @@ namespace priletix
 						{
 							// The extension is trimmed before removal, and the whole trimmed path
 							// is the text it is removed from.
-							sh_Listanioa.Add (Path.ChangeExtension(sh_f.FullName.ToString().Trim(), null) );
+							sh_ListaLinii.Add (Path.ChangeExtension(sh_f.FullName.ToString().Trim(), null) );
 						}
 						else
 						{
-							sh_Listanioa.Add (sh_f.FullName.ToString().Trim() );
+							sh_ListaLinii.Add (sh_f.FullName.ToString().Trim() );
 						}
 					}
 					}
 					catch 
 					{ 
-						sh_Listanioa.Add ("<><>"); 
+						sh_ListaLinii.Add ("<><>"); 
 					}
-					return sh_Listanioa;
+					return sh_ListaLinii;
 				}
 				
 				/// <summary>
@@ -1853,33 +1853,33 @@ namespace priletix
 				public static ArrayList sh_PreluareFileExtensFullPathSortExtens( )
 				{
 					DirectoryInfo sh_diri         = new DirectoryInfo (sh_DirectorInit);
-					ArrayList     sh_Listanioa   = new ArrayList ();
+					ArrayList     sh_ListaLinii   = new ArrayList ();
 					try
 					{
 					FileInfo[] sh_fi       = sh_diri.GetFiles();
 					sh_diri.ToString ();
-					string sh_petiguta = "                                                                                                                                                                                                                                                                ";
-					int sh_aichechep;
-					string sh_streinguladebine;
+					string sh_Spatii = "                                                                                                                                                                                                                                                                ";
+					int sh_LungimeCheie;
+					string sh_CheieSortare;
 					foreach ( FileInfo sh_f in sh_fi ) 
 					{ 
-						sh_aichechep = sh_f.Extension.ToString().Length;
-						sh_streinguladebine = sh_f.Extension.ToString()+sh_petiguta.Substring (1, 20- sh_aichechep);						
+						sh_LungimeCheie = sh_f.Extension.ToString().Length;
+						sh_CheieSortare = sh_f.Extension.ToString()+sh_Spatii.Substring (1, 20- sh_LungimeCheie);						
 						if (sh_f.Extension.ToString () != "")
 						{
-							sh_Listanioa.Add (sh_streinguladebine + Path.ChangeExtension(sh_f.FullName.ToString().Trim(), null) );
+							sh_ListaLinii.Add (sh_CheieSortare + Path.ChangeExtension(sh_f.FullName.ToString().Trim(), null) );
 						}
 						else
 						{
-							sh_Listanioa.Add (sh_streinguladebine + sh_f.FullName.ToString().Trim() );
+							sh_ListaLinii.Add (sh_CheieSortare + sh_f.FullName.ToString().Trim() );
 						}
 					}
 					}
 					catch 
 					{ 
-						sh_Listanioa.Add ("<><>"); 
+						sh_ListaLinii.Add ("<><>"); 
 					}
-					return sh_Listanioa;
+					return sh_ListaLinii;
 				}
 				
 				/// <summary>
@@ -1889,33 +1889,33 @@ namespace priletix
 				public static ArrayList sh_PreluareFileExtensFullPathSortSize( )
 				{
 					DirectoryInfo sh_diri         = new DirectoryInfo (sh_DirectorInit);
-					ArrayList     sh_Listanioa   = new ArrayList ();
+					ArrayList     sh_ListaLinii   = new ArrayList ();
 					try
 					{
 					FileInfo[] sh_fi       = sh_diri.GetFiles();
 					sh_diri.ToString ();
-					string sh_petiguta = "                                                                                                                                                                                                                                                                ";
-					int sh_aichechep;
-					string sh_streinguladebine;
+					string sh_Spatii = "                                                                                                                                                                                                                                                                ";
+					int sh_LungimeCheie;
+					string sh_CheieSortare;
 					foreach ( FileInfo sh_f in sh_fi ) 
 					{ 
-						sh_aichechep = sh_f.Length.ToString().Length;
-						sh_streinguladebine = sh_petiguta.Substring(1, 20-sh_aichechep)+sh_f.Length.ToString();			
+						sh_LungimeCheie = sh_f.Length.ToString().Length;
+						sh_CheieSortare = sh_Spatii.Substring(1, 20-sh_LungimeCheie)+sh_f.Length.ToString();			
 						if (sh_f.Extension.ToString () != "")
 						{
-							sh_Listanioa.Add (sh_streinguladebine + Path.ChangeExtension(sh_f.FullName.ToString().Trim(), null) );
+							sh_ListaLinii.Add (sh_CheieSortare + Path.ChangeExtension(sh_f.FullName.ToString().Trim(), null) );
 						}
 						else
 						{
-							sh_Listanioa.Add (sh_streinguladebine + sh_f.FullName.ToString().Trim() );
+							sh_ListaLinii.Add (sh_CheieSortare + sh_f.FullName.ToString().Trim() );
 						}
 					}
 					}
 					catch 
 					{ 
-						sh_Listanioa.Add ("<><>"); 
+						sh_ListaLinii.Add ("<><>"); 
 					}
-					return sh_Listanioa;
+					return sh_ListaLinii;
 				}
 				
 				/// <summary>
@@ -1925,12 +1925,12 @@ namespace priletix
 				public static ArrayList sh_PreluareFileExtensFullPathSortData( )
 				{
 					DirectoryInfo sh_diri         = new DirectoryInfo (sh_DirectorInit);
-					ArrayList     sh_Listanioa   = new ArrayList ();
+					ArrayList     sh_ListaLinii   = new ArrayList ();
 					try
 					{
 					FileInfo[] sh_fi       = sh_diri.GetFiles();
 					sh_diri.ToString ();
-					string sh_stringul1,sh_stringul2,sh_stringul3,sh_stringul4,sh_stringul5,sh_stringul6,sh_stringpetiguta;
+					string sh_stringul1,sh_stringul2,sh_stringul3,sh_stringul4,sh_stringul5,sh_stringul6,sh_CheieData;
 					foreach ( FileInfo sh_f in sh_fi ) 
 					{ 
 						sh_stringul1 = sh_f.CreationTime.Year.ToString ();
@@ -1951,23 +1951,23 @@ namespace priletix
 						if (sh_f.CreationTime.Second < 10) {sh_stringul6 = "0"+sh_f.CreationTime.Second.ToString ();}
 						else {sh_stringul6 = sh_f.CreationTime.Second.ToString ();}
 						
-						sh_stringpetiguta = sh_stringul1+sh_stringul2+sh_stringul3+sh_stringul4+sh_stringul5+sh_stringul6;
+						sh_CheieData = sh_stringul1+sh_stringul2+sh_stringul3+sh_stringul4+sh_stringul5+sh_stringul6;
 						
 						if (sh_f.Extension.ToString () != "")
 						{
-							sh_Listanioa.Add ( sh_stringpetiguta + Path.ChangeExtension(sh_f.FullName.ToString().Trim(), null) );
+							sh_ListaLinii.Add ( sh_CheieData + Path.ChangeExtension(sh_f.FullName.ToString().Trim(), null) );
 						}
 						else
 						{
-							sh_Listanioa.Add ( sh_stringpetiguta + sh_f.FullName.ToString().Trim() );
+							sh_ListaLinii.Add ( sh_CheieData + sh_f.FullName.ToString().Trim() );
 						}
 					}
 					}
 					catch 
 					{ 
-						sh_Listanioa.Add ("<><>"); 
+						sh_ListaLinii.Add ("<><>"); 
 					}
-					return sh_Listanioa;
+					return sh_ListaLinii;
 				}
 				
 				/// <summary>
@@ -1978,34 +1978,34 @@ namespace priletix
 				public static ArrayList sh_PreluareFileExtensFullPathComplet( )
 				{
 					DirectoryInfo sh_diri         = new DirectoryInfo (sh_DirectorInit);
-					ArrayList     sh_Listanioa   = new ArrayList ();
+					ArrayList     sh_ListaLinii   = new ArrayList ();
 					try
 					{
 					FileInfo[] sh_fi       = sh_diri.GetFiles();
 					sh_diri.ToString ();
-					string sh_petiguta = "                                                                                                                                                                                                                                                                ";
-					int sh_int,sh_int2,sh_int3;
-					sh_int = 0; sh_int2 = 0; sh_int3 = 0;
+					string sh_Spatii = "                                                                                                                                                                                                                                                                ";
+					int sh_LatimeNume,sh_LatimeAtribute,sh_LatimeMarime;
+					sh_LatimeNume = 0; sh_LatimeAtribute = 0; sh_LatimeMarime = 0;
 					int sh_ln1,sh_ln2,sh_ln3;
 					foreach ( FileInfo sh_f in sh_fi ) 
 					{
 						sh_ln1 = sh_f.FullName.ToString().Trim().Length;
-						if (sh_ln1 > sh_int )
+						if (sh_ln1 > sh_LatimeNume )
 						{
-							sh_int = sh_ln1;
+							sh_LatimeNume = sh_ln1;
 						}
 						sh_ln2 = sh_f.Attributes.ToString ().Trim().Length;
-						if (sh_ln2 > sh_int2 )
+						if (sh_ln2 > sh_LatimeAtribute )
 						{
-							sh_int2 = sh_ln2;
+							sh_LatimeAtribute = sh_ln2;
 						}
 						sh_ln3 = sh_f.Length.ToString ().Trim().Length;
-						if (sh_ln3 > sh_int3) sh_int3 = sh_ln3;
+						if (sh_ln3 > sh_LatimeMarime) sh_LatimeMarime = sh_ln3;
 					}
 					
-					sh_int = sh_int + 2;
-					sh_int2 = sh_int2 + 5;
-					sh_int3 = sh_int3 + 5;
+					sh_LatimeNume = sh_LatimeNume + 2;
+					sh_LatimeAtribute = sh_LatimeAtribute + 5;
+					sh_LatimeMarime = sh_LatimeMarime + 5;
 					
 					foreach ( FileInfo sh_f in sh_fi ) 
 					{ 
@@ -2013,19 +2013,19 @@ namespace priletix
 							{
 								// The same blanking as for names: the path keeps its length, so
 								// the padding computed from full paths still lines up.
-								sh_Listanioa.Add (Path.ChangeExtension(sh_f.FullName.ToString().Trim(), null)+sh_petiguta.Substring (1, sh_f.Extension.ToString().Length)+"+-+-+"+sh_petiguta.Substring (1, sh_int - sh_f.FullName.ToString().Trim().Length) + sh_f.Attributes.ToString ().Trim () + "+-+-+"+sh_petiguta.Substring(1, sh_int2-sh_f.Attributes.ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_petiguta.Substring (1, sh_int3 - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
+								sh_ListaLinii.Add (Path.ChangeExtension(sh_f.FullName.ToString().Trim(), null)+sh_Spatii.Substring (1, sh_f.Extension.ToString().Length)+"+-+-+"+sh_Spatii.Substring (1, sh_LatimeNume - sh_f.FullName.ToString().Trim().Length) + sh_f.Attributes.ToString ().Trim () + "+-+-+"+sh_Spatii.Substring(1, sh_LatimeAtribute-sh_f.Attributes.ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_Spatii.Substring (1, sh_LatimeMarime - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
 							}
 							else
 							{
-								sh_Listanioa.Add (sh_f.FullName.ToString().Trim()+"+-+-+"+sh_petiguta.Substring (1, sh_int - sh_f.FullName.ToString().Trim().Length) + sh_f.Attributes.ToString ().Trim () + "+-+-+"+sh_petiguta.Substring(1, sh_int2-sh_f.Attributes.ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_petiguta.Substring (1, sh_int3 - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
+								sh_ListaLinii.Add (sh_f.FullName.ToString().Trim()+"+-+-+"+sh_Spatii.Substring (1, sh_LatimeNume - sh_f.FullName.ToString().Trim().Length) + sh_f.Attributes.ToString ().Trim () + "+-+-+"+sh_Spatii.Substring(1, sh_LatimeAtribute-sh_f.Attributes.ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_Spatii.Substring (1, sh_LatimeMarime - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
 							}
 					}
 					}
 					catch 
 					{ 
-						sh_Listanioa.Add ("<><>"); 
+						sh_ListaLinii.Add ("<><>"); 
 					}
-					return sh_Listanioa;
+					return sh_ListaLinii;
 				}
 				
 				/// <summary>
@@ -2036,53 +2036,53 @@ namespace priletix
 				public static ArrayList sh_PreluareFileExtensFullPathCompletSortExtens( )
 				{
 					DirectoryInfo sh_diri         = new DirectoryInfo (sh_DirectorInit);
-					ArrayList     sh_Listanioa   = new ArrayList ();
+					ArrayList     sh_ListaLinii   = new ArrayList ();
 					try
 					{
 					FileInfo[] sh_fi       = sh_diri.GetFiles();
 					sh_diri.ToString ();
-					string sh_petiguta = "                                                                                                                                                                                                                                                                ";
-					int sh_int,sh_int2,sh_int3;
-					sh_int = 0; sh_int2 = 0; sh_int3 = 0;
+					string sh_Spatii = "                                                                                                                                                                                                                                                                ";
+					int sh_LatimeNume,sh_LatimeAtribute,sh_LatimeMarime;
+					sh_LatimeNume = 0; sh_LatimeAtribute = 0; sh_LatimeMarime = 0;
 					int sh_ln1,sh_ln2,sh_ln3;
 					foreach ( FileInfo sh_f in sh_fi ) 
 					{
 						sh_ln1 = sh_f.FullName.ToString().Trim().Length;
-						if (sh_ln1 > sh_int )
+						if (sh_ln1 > sh_LatimeNume )
 						{
-							sh_int = sh_ln1;
+							sh_LatimeNume = sh_ln1;
 						}
 						sh_ln2 = sh_f.Attributes.ToString ().Trim().Length;
-						if (sh_ln2 > sh_int2 )
+						if (sh_ln2 > sh_LatimeAtribute )
 						{
-							sh_int2 = sh_ln2;
+							sh_LatimeAtribute = sh_ln2;
 						}
 						sh_ln3 = sh_f.Length.ToString ().Trim().Length;
-						if (sh_ln3 > sh_int3) sh_int3 = sh_ln3;
+						if (sh_ln3 > sh_LatimeMarime) sh_LatimeMarime = sh_ln3;
 					}
 					
-					sh_int = sh_int + 2;
-					sh_int2 = sh_int2 + 5;
-					sh_int3 = sh_int3 + 5;
-					int sh_aichechep;
-					string sh_streinguladebine;
+					sh_LatimeNume = sh_LatimeNume + 2;
+					sh_LatimeAtribute = sh_LatimeAtribute + 5;
+					sh_LatimeMarime = sh_LatimeMarime + 5;
+					int sh_LungimeCheie;
+					string sh_CheieSortare;
 					foreach ( FileInfo sh_f in sh_fi ) 
 					{ 
-						sh_aichechep = sh_f.Extension.ToString().Length;
-						sh_streinguladebine = sh_f.Extension.ToString()+sh_petiguta.Substring (1, 20- sh_aichechep);
+						sh_LungimeCheie = sh_f.Extension.ToString().Length;
+						sh_CheieSortare = sh_f.Extension.ToString()+sh_Spatii.Substring (1, 20- sh_LungimeCheie);
 							if (sh_f.Extension.ToString () != "")
 							{
-								sh_Listanioa.Add (sh_streinguladebine + Path.ChangeExtension(sh_f.FullName.ToString().Trim(), null)+sh_petiguta.Substring (1, sh_f.Extension.ToString().Length)+"+-+-+"+sh_petiguta.Substring (1, sh_int - sh_f.FullName.ToString().Trim().Length) + sh_f.Attributes.ToString ().Trim () + "+-+-+"+sh_petiguta.Substring(1, sh_int2-sh_f.Attributes.ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_petiguta.Substring (1, sh_int3 - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
+								sh_ListaLinii.Add (sh_CheieSortare + Path.ChangeExtension(sh_f.FullName.ToString().Trim(), null)+sh_Spatii.Substring (1, sh_f.Extension.ToString().Length)+"+-+-+"+sh_Spatii.Substring (1, sh_LatimeNume - sh_f.FullName.ToString().Trim().Length) + sh_f.Attributes.ToString ().Trim () + "+-+-+"+sh_Spatii.Substring(1, sh_LatimeAtribute-sh_f.Attributes.ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_Spatii.Substring (1, sh_LatimeMarime - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
 							}else{
-								sh_Listanioa.Add (sh_streinguladebine + sh_f.FullName.ToString().Trim()+"+-+-+"+sh_petiguta.Substring (1, sh_int - sh_f.FullName.ToString().Trim().Length) + sh_f.Attributes.ToString ().Trim () + "+-+-+"+sh_petiguta.Substring(1, sh_int2-sh_f.Attributes.ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_petiguta.Substring (1, sh_int3 - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
+								sh_ListaLinii.Add (sh_CheieSortare + sh_f.FullName.ToString().Trim()+"+-+-+"+sh_Spatii.Substring (1, sh_LatimeNume - sh_f.FullName.ToString().Trim().Length) + sh_f.Attributes.ToString ().Trim () + "+-+-+"+sh_Spatii.Substring(1, sh_LatimeAtribute-sh_f.Attributes.ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_Spatii.Substring (1, sh_LatimeMarime - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
 							}
 					}
 					}
 					catch 
 					{ 
-						sh_Listanioa.Add ("<><>"); 
+						sh_ListaLinii.Add ("<><>"); 
 					}
-					return sh_Listanioa;
+					return sh_ListaLinii;
 				}
 				
 				/// <summary>
@@ -2092,53 +2092,53 @@ namespace priletix
 				public static ArrayList sh_PreluareFileExtensFullPathCompletSortSize( )
 				{
 					DirectoryInfo sh_diri         = new DirectoryInfo (sh_DirectorInit);
-					ArrayList     sh_Listanioa   = new ArrayList ();
+					ArrayList     sh_ListaLinii   = new ArrayList ();
 					try
 					{
 					FileInfo[] sh_fi       = sh_diri.GetFiles();
 					sh_diri.ToString ();
-					string sh_petiguta = "                                                                                                                                                                                                                                                                ";
-					int sh_int,sh_int2,sh_int3;
-					sh_int = 0; sh_int2 = 0; sh_int3 = 0;
+					string sh_Spatii = "                                                                                                                                                                                                                                                                ";
+					int sh_LatimeNume,sh_LatimeAtribute,sh_LatimeMarime;
+					sh_LatimeNume = 0; sh_LatimeAtribute = 0; sh_LatimeMarime = 0;
 					int sh_ln1,sh_ln2,sh_ln3;
 					foreach ( FileInfo sh_f in sh_fi ) 
 					{
 						sh_ln1 = sh_f.FullName.ToString().Trim().Length;
-						if (sh_ln1 > sh_int )
+						if (sh_ln1 > sh_LatimeNume )
 						{
-							sh_int = sh_ln1;
+							sh_LatimeNume = sh_ln1;
 						}
 						sh_ln2 = sh_f.Attributes.ToString ().Trim().Length;
-						if (sh_ln2 > sh_int2 )
+						if (sh_ln2 > sh_LatimeAtribute )
 						{
-							sh_int2 = sh_ln2;
+							sh_LatimeAtribute = sh_ln2;
 						}
 						sh_ln3 = sh_f.Length.ToString ().Trim().Length;
-						if (sh_ln3 > sh_int3) sh_int3 = sh_ln3;
+						if (sh_ln3 > sh_LatimeMarime) sh_LatimeMarime = sh_ln3;
 					}
 					
-					sh_int = sh_int + 2;
-					sh_int2 = sh_int2 + 5;
-					sh_int3 = sh_int3 + 5;
-					int sh_aichechep;
-					string sh_streinguladebine;
+					sh_LatimeNume = sh_LatimeNume + 2;
+					sh_LatimeAtribute = sh_LatimeAtribute + 5;
+					sh_LatimeMarime = sh_LatimeMarime + 5;
+					int sh_LungimeCheie;
+					string sh_CheieSortare;
 					foreach ( FileInfo sh_f in sh_fi ) 
 					{ 
-						sh_aichechep = sh_f.Length.ToString().Length;
-						sh_streinguladebine = sh_petiguta.Substring (1, 20- sh_aichechep)+sh_f.Length.ToString();
+						sh_LungimeCheie = sh_f.Length.ToString().Length;
+						sh_CheieSortare = sh_Spatii.Substring (1, 20- sh_LungimeCheie)+sh_f.Length.ToString();
 							if (sh_f.Extension.ToString () != "")
 							{
-								sh_Listanioa.Add (sh_streinguladebine + Path.ChangeExtension(sh_f.FullName.ToString().Trim(), null)+sh_petiguta.Substring (1, sh_f.Extension.ToString().Length)+"+-+-+"+sh_petiguta.Substring (1, sh_int - sh_f.FullName.ToString().Trim().Length) + sh_f.Attributes.ToString ().Trim () + "+-+-+"+sh_petiguta.Substring(1, sh_int2-sh_f.Attributes.ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_petiguta.Substring (1, sh_int3 - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
+								sh_ListaLinii.Add (sh_CheieSortare + Path.ChangeExtension(sh_f.FullName.ToString().Trim(), null)+sh_Spatii.Substring (1, sh_f.Extension.ToString().Length)+"+-+-+"+sh_Spatii.Substring (1, sh_LatimeNume - sh_f.FullName.ToString().Trim().Length) + sh_f.Attributes.ToString ().Trim () + "+-+-+"+sh_Spatii.Substring(1, sh_LatimeAtribute-sh_f.Attributes.ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_Spatii.Substring (1, sh_LatimeMarime - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
 							}else{
-								sh_Listanioa.Add (sh_streinguladebine + sh_f.FullName.ToString().Trim()+"+-+-+"+sh_petiguta.Substring (1, sh_int - sh_f.FullName.ToString().Trim().Length) + sh_f.Attributes.ToString ().Trim () + "+-+-+"+sh_petiguta.Substring(1, sh_int2-sh_f.Attributes.ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_petiguta.Substring (1, sh_int3 - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
+								sh_ListaLinii.Add (sh_CheieSortare + sh_f.FullName.ToString().Trim()+"+-+-+"+sh_Spatii.Substring (1, sh_LatimeNume - sh_f.FullName.ToString().Trim().Length) + sh_f.Attributes.ToString ().Trim () + "+-+-+"+sh_Spatii.Substring(1, sh_LatimeAtribute-sh_f.Attributes.ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_Spatii.Substring (1, sh_LatimeMarime - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
 							}
 					}
 					}
 					catch 
 					{ 
-						sh_Listanioa.Add ("<><>"); 
+						sh_ListaLinii.Add ("<><>"); 
 					}
-					return sh_Listanioa;
+					return sh_ListaLinii;
 				}
 				
 				/// <summary>
@@ -2149,35 +2149,35 @@ namespace priletix
 				public static ArrayList sh_PreluareFileExtensFullPathCompletSortData( )
 				{
 					DirectoryInfo sh_diri         = new DirectoryInfo (sh_DirectorInit);
-					ArrayList     sh_Listanioa   = new ArrayList ();
+					ArrayList     sh_ListaLinii   = new ArrayList ();
 					try
 					{
 					FileInfo[] sh_fi       = sh_diri.GetFiles();
 					sh_diri.ToString ();
-					string sh_petiguta = "                                                                                                                                                                                                                                                                ";
-					int sh_int,sh_int2,sh_int3;
-					sh_int = 0; sh_int2 = 0; sh_int3 = 0;
+					string sh_Spatii = "                                                                                                                                                                                                                                                                ";
+					int sh_LatimeNume,sh_LatimeAtribute,sh_LatimeMarime;
+					sh_LatimeNume = 0; sh_LatimeAtribute = 0; sh_LatimeMarime = 0;
 					int sh_ln1,sh_ln2,sh_ln3;
 					foreach ( FileInfo sh_f in sh_fi ) 
 					{
 						sh_ln1 = sh_f.FullName.ToString().Trim().Length;
-						if (sh_ln1 > sh_int )
+						if (sh_ln1 > sh_LatimeNume )
 						{
-							sh_int = sh_ln1;
+							sh_LatimeNume = sh_ln1;
 						}
 						sh_ln2 = sh_f.Attributes.ToString ().Trim().Length;
-						if (sh_ln2 > sh_int2 )
+						if (sh_ln2 > sh_LatimeAtribute )
 						{
-							sh_int2 = sh_ln2;
+							sh_LatimeAtribute = sh_ln2;
 						}
 						sh_ln3 = sh_f.Length.ToString ().Trim().Length;
-						if (sh_ln3 > sh_int3) sh_int3 = sh_ln3;
+						if (sh_ln3 > sh_LatimeMarime) sh_LatimeMarime = sh_ln3;
 					}
 					
-					sh_int = sh_int + 2;
-					sh_int2 = sh_int2 + 5;
-					sh_int3 = sh_int3 + 5;
-					string sh_stringul1,sh_stringul2,sh_stringul3,sh_stringul4,sh_stringul5,sh_stringul6,sh_stringpetiguta;
+					sh_LatimeNume = sh_LatimeNume + 2;
+					sh_LatimeAtribute = sh_LatimeAtribute + 5;
+					sh_LatimeMarime = sh_LatimeMarime + 5;
+					string sh_stringul1,sh_stringul2,sh_stringul3,sh_stringul4,sh_stringul5,sh_stringul6,sh_CheieData;
 					foreach ( FileInfo sh_f in sh_fi ) 
 					{ 
 						sh_stringul1 = sh_f.CreationTime.Year.ToString ();
@@ -2198,21 +2198,21 @@ namespace priletix
 						if (sh_f.CreationTime.Second < 10) {sh_stringul6 = "0"+sh_f.CreationTime.Second.ToString ();}
 						else {sh_stringul6 = sh_f.CreationTime.Second.ToString ();}
 						
-						sh_stringpetiguta = sh_stringul1+sh_stringul2+sh_stringul3+sh_stringul4+sh_stringul5+sh_stringul6;
+						sh_CheieData = sh_stringul1+sh_stringul2+sh_stringul3+sh_stringul4+sh_stringul5+sh_stringul6;
 						
 							if (sh_f.Extension.ToString () != "")
 							{
-								sh_Listanioa.Add (sh_stringpetiguta + Path.ChangeExtension(sh_f.FullName.ToString().Trim(), null)+sh_petiguta.Substring (1, sh_f.Extension.ToString().Length)+"+-+-+"+sh_petiguta.Substring (1, sh_int - sh_f.FullName.ToString().Trim().Length) + sh_f.Attributes.ToString ().Trim () + "+-+-+"+sh_petiguta.Substring(1, sh_int2-sh_f.Attributes.ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_petiguta.Substring (1, sh_int3 - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
+								sh_ListaLinii.Add (sh_CheieData + Path.ChangeExtension(sh_f.FullName.ToString().Trim(), null)+sh_Spatii.Substring (1, sh_f.Extension.ToString().Length)+"+-+-+"+sh_Spatii.Substring (1, sh_LatimeNume - sh_f.FullName.ToString().Trim().Length) + sh_f.Attributes.ToString ().Trim () + "+-+-+"+sh_Spatii.Substring(1, sh_LatimeAtribute-sh_f.Attributes.ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_Spatii.Substring (1, sh_LatimeMarime - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
 							}else{
-								sh_Listanioa.Add (sh_stringpetiguta + sh_f.FullName.ToString().Trim()+"+-+-+"+sh_petiguta.Substring (1, sh_int - sh_f.FullName.ToString().Trim().Length) + sh_f.Attributes.ToString ().Trim () + "+-+-+"+sh_petiguta.Substring(1, sh_int2-sh_f.Attributes.ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_petiguta.Substring (1, sh_int3 - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
+								sh_ListaLinii.Add (sh_CheieData + sh_f.FullName.ToString().Trim()+"+-+-+"+sh_Spatii.Substring (1, sh_LatimeNume - sh_f.FullName.ToString().Trim().Length) + sh_f.Attributes.ToString ().Trim () + "+-+-+"+sh_Spatii.Substring(1, sh_LatimeAtribute-sh_f.Attributes.ToString ().Trim().Length)+ sh_f.CreationTime + "-+-+-" +sh_Spatii.Substring (1, sh_LatimeMarime - sh_f.Length.ToString().Trim().Length)+ sh_f.Length.ToString () + " Bytes" );
 							}
 					}
 					}
 					catch 
 					{ 
-						sh_Listanioa.Add ("<><>"); 
+						sh_ListaLinii.Add ("<><>"); 
 					}
-					return sh_Listanioa;
+					return sh_ListaLinii;
 				}
 	}
 }
