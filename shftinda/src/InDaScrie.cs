@@ -42,9 +42,7 @@ namespace shftinda
      
      // The result is always false regardless of whether the writes succeeded; a registry failure
      // surfaces as an exception instead.
-     bool sh_Result=false;
-     
-     return sh_Result;
+     return false;
         }
    
     
