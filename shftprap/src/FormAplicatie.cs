@@ -788,7 +788,7 @@ namespace shftprap
 			CiDiCitiDire.sh_DirectorInit = InDaCiteste.sh_DirectorInit();
 			
 			// declar neaparat doua arraylist
-			ArrayList directors = new ArrayList();
+			ArrayList directories = new ArrayList();
 			ArrayList files = new ArrayList();
 			
 			// al treilea ArrayList pt memorare info pt fisier
@@ -833,23 +833,23 @@ namespace shftprap
 				{
 					if (ls_Info == "0")
 					{
-						directors = CiDiCitiDire.sh_PreluareDir();
+						directories = CiDiCitiDire.sh_PreluareDir();
 					}
 					else
 					{
-						directors = CiDiCitiDire.sh_PreluareDirComplet();
+						directories = CiDiCitiDire.sh_PreluareDirComplet();
 					}
 				}
 				else
 				{
 					if (ls_Info == "0")
 					{
-						directors = 
+						directories = 
 							CiDiCitiDire.sh_PreluareDirFullPath();
 					}
 					else
 					{
-						directors = 
+						directories = 
 							CiDiCitiDire.sh_PreluareDirFullPathComplet();
 					}
 				}
@@ -923,12 +923,12 @@ namespace shftprap
 				{
 					if (ls_Info == "0")
 					{
-						directors = 
+						directories = 
 							CiDiCitiDire.sh_PreluareDirSortExtensSize();
 					}
 					else
 					{
-						directors = 
+						directories = 
 							CiDiCitiDire.sh_PreluareDirCompletSortExtensSize();
 					}
 				}
@@ -936,12 +936,12 @@ namespace shftprap
 				{
 					if (ls_Info == "0")
 					{
-						directors = 
+						directories = 
 							CiDiCitiDire.sh_PreluareDirFullPathSortExtensSize();
 					}
 					else
 					{
-						directors = 
+						directories = 
 							CiDiCitiDire.sh_PreluareDirFullPathCompletSortExtensSize();
 					}
 				}
@@ -1025,12 +1025,12 @@ namespace shftprap
 				{
 					if (ls_Info == "0")
 					{
-						directors = 
+						directories = 
 							CiDiCitiDire.sh_PreluareDirSortExtensSize();
 					}
 					else
 					{
-						directors = 
+						directories = 
 							CiDiCitiDire.sh_PreluareDirCompletSortExtensSize();
 					}
 				}
@@ -1038,12 +1038,12 @@ namespace shftprap
 				{
 					if (ls_Info == "0")
 					{
-						directors = 
+						directories = 
 							CiDiCitiDire.sh_PreluareDirFullPathSortExtensSize();
 					}
 					else
 					{
-						directors = 
+						directories = 
 							CiDiCitiDire.sh_PreluareDirFullPathCompletSortExtensSize();
 					}
 				}
@@ -1124,12 +1124,12 @@ namespace shftprap
 				{
 					if (ls_Info == "0")
 					{
-						directors = 
+						directories = 
 							CiDiCitiDire.sh_PreluareDirSortData();
 					}
 					else
 					{
-						directors = 
+						directories = 
 							CiDiCitiDire.sh_PreluareDirCompletSortData();
 					}
 				}
@@ -1137,12 +1137,12 @@ namespace shftprap
 				{
 					if (ls_Info == "0")
 					{
-						directors = 
+						directories = 
 							CiDiCitiDire.sh_PreluareDirFullPathSortData();
 					}
 					else
 					{
-						directors = 
+						directories = 
 						CiDiCitiDire.sh_PreluareDirFullPathCompletSortData();
 					}
 				}
@@ -1219,7 +1219,7 @@ namespace shftprap
 			}
 
 			// incepe sortarea Arraylist-urilor
-			directors.Sort();
+			directories.Sort();
 			files.Sort();
 			// am terminat sortarea Arraylist-urilor
 			
@@ -1295,7 +1295,7 @@ namespace shftprap
 						everythingToGo.Add("              -----------------------------------------------------");
 					}
 				}
-				everythingToGo.AddRange(directors);
+				everythingToGo.AddRange(directories);
 				if (ls_AddMarks == "1" && ls_FileNames == "1")
 				{//Trebuie scrisa numai matricea cu fisiere
 					if (ls_SortFiles == "0")
@@ -1557,13 +1557,9 @@ namespace shftprap
 			if (ls_DoFileRun == "1")
 			{
 				
-				string fileRef  = "" ;
-				
-				fileRef = sh_FisierDeSalvat.ToString().Trim();
-				
 				// Process.Start with a document path opens the file in the program the system
 				// associates with its extension.
-				Process.Start(fileRef);
+				Process.Start(sh_FisierDeSalvat.Trim());
 			}
 
 			}// testez integral numarul de executii permis
@@ -1664,17 +1660,17 @@ namespace shftprap
 			FileSystemInfo[] LangDir = CheckLangDir.GetDirectories();
 
 			
-			bool langie = false;
+			bool gasitLanguage = false;
 			
 			foreach (FileSystemInfo fsi in LangDir) 
 			{
 				if (fsi.Name.ToString() == "Language")
 				{
-					langie = true;
+					gasitLanguage = true;
 				}
 			}
 			
-			if (langie == false)
+			if (gasitLanguage == false)
 			{
 				// The Language folder is created if missing; Arata_Help reads .chm files from it.
 				Directory.CreateDirectory(
