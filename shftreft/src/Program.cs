@@ -55,16 +55,16 @@ namespace shftreft {
 			rkShherbuLanguageIcon.SetValue("", Application.StartupPath + @"\shftfire.dll" + ",-103");
 
 
-			RegistryKey shl_bas = rkShherbuLanguageName.CreateSubKey("shell");
+			RegistryKey rkShherbuLanguageShell = rkShherbuLanguageName.CreateSubKey("shell");
 			// Putting the Notepad command under the "Open" verb makes it the default action, so
 			// double-clicking a language file opens it in Notepad.
-			RegistryKey shl_rwn = shl_bas.CreateSubKey("Open");
-			shl_rwn.SetValue("", "E&dit with Notepad");
+			RegistryKey rkShherbuLanguageOpen = rkShherbuLanguageShell.CreateSubKey("Open");
+			rkShherbuLanguageOpen.SetValue("", "E&dit with Notepad");
 
 
-			RegistryKey shl_fif = shl_rwn.CreateSubKey("command");
+			RegistryKey rkShherbuLanguageCommand = rkShherbuLanguageOpen.CreateSubKey("command");
 			// %1 is unquoted, so paths containing spaces may reach Notepad split into pieces.
-			shl_fif.SetValue("", Environment.SystemDirectory.ToString() + @"\notepad.exe %1");
+			rkShherbuLanguageCommand.SetValue("", Environment.SystemDirectory.ToString() + @"\notepad.exe %1");
 		}
 
 
