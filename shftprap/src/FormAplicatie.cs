@@ -723,7 +723,7 @@ namespace shftprap
 		
 			// genereaza nume chm
 			int li_index = Convert.ToInt32(InDaCiteste.sh_LanguageInit());
-			int li_set = -1;
+			int li_pozitie = -1;
 			
 			string ls_name="";
 			
@@ -745,9 +745,9 @@ namespace shftprap
 				// types do not advance the index.
 				if (fsi.Extension.ToString().ToLower() == ".chm")
 				{	
-					li_set = li_set + 1;
+					li_pozitie = li_pozitie + 1;
 					
-					if (li_set == li_index)
+					if (li_pozitie == li_index)
 					{
 						gasit = true;
 						ls_name = fsi.Name.ToString();
@@ -756,7 +756,7 @@ namespace shftprap
 				}
 			}
 			
-			li_set = -1;
+			li_pozitie = -1;
 			
 			//Arat Helpul
 			if (gasit)
